@@ -1,0 +1,58 @@
+using ECrash.Core.Models.ReferenceData;
+using SolreRia.Core.Models.CrashReports.ReferenceData;
+
+namespace SolreRia.Core.Models.CrashReports.BusinessRules.NonMotoristRules
+{
+    public class SetEmsResponseAndMedicalFacilityFieldsBasedOnMedicalTransportationType : CrashReportChildBusinessRuleBase<NonMotorist>
+    {
+        public SetEmsResponseAndMedicalFacilityFieldsBasedOnMedicalTransportationType(IReferenceDataCache referenceDataCache)
+            : base(referenceDataCache, nameof(NonMotorist.MedicalTransportationType))
+        {
+        }
+
+        protected override void ApplyRule(NonMotorist model, ReferenceDataFilter referenceData)
+        {
+            if (model.MedicalTransportationType == null)
+            {
+                return;
+            }
+
+            // If the Medical Transportation Type has been set to Unknown, populate the EmsResponseAgency and MedicalFacilityReceivingPatient as Unknown as these cannot be set to Unknown until it is indicated whether the nonmotorist was transported
+            if (model.MedicalTransportationType.IsUnknown)
+            {
+                model.EmsResponseAgency = referenceData.GetUnknown<EmergencyMedicalService>();
+                model.EmsResponseAgencyDescription = null;
+                model.IsEmsResponseRunNumberUnknown = true;
+                model.EmsResponseRunNumber = null;
+                model.MedicalFacilityReceivingPatient = referenceData.GetUnknown<MedicalFacility>();
+                model.MedicalFacilityReceivingPatientDescription = null;
+                return;
+            }
+            // If the nonmotorist has NOT been transported, set the MedicalFacilityReceivingPatient to Not Applicable
+            else if (model.MedicalTransportationType.IsNo)
+            {
+                model.MedicalFacilityReceivingPatient = referenceData.GetNotApplicable<MedicalFacility>();
+                model.MedicalFacilityReceivingPatientDescription = null;
+            }
+            // If the Medical Transportation Type no longer indicates the nonmotorist was NOT transported, clear the MFRP field if it was set to Not Applicable
+            else if (model.MedicalFacilityReceivingPatient?.IsNotApplicable ?? false)
+            {
+                model.MedicalFacilityReceivingPatient = null;
+            }
+
+            // If the nonmotorist was NOT transported by EMS, populate the ERA and related fields with Not Applicable
+            if (!model.MedicalTransportationType.IsEmergencyMedicalService)
+            {
+                model.EmsResponseAgency = referenceData.GetNotApplicable<EmergencyMedicalService>();
+                model.EmsResponseAgencyDescription = null;
+                model.IsEmsResponseRunNumberUnknown = false;
+                model.EmsResponseRunNumber = null;
+            }
+            // If the Medical Transportation Type no longer indicates the nonmotorist was NOT transported, clear the EMS Response Agency field if it was set to Not Applicable
+            else if (model.EmsResponseAgency?.IsNotApplicable ?? false)
+            {
+                model.EmsResponseAgency = null;
+            }
+        }
+    }
+}

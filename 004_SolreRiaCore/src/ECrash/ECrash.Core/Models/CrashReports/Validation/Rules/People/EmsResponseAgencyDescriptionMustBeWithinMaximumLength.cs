@@ -1,0 +1,40 @@
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.People
+{
+  /// <summary>
+  /// Provides a validation rule to ensure that the value of the <see cref="Person.EmsResponseAgencyDescription"/> property
+  /// has not exceeded the number of characters allowed by LACR.
+  /// </summary>
+  public class EmsResponseAgencyDescriptionMustBeWithinMaximumLength : MaximumLengthValidationRuleBase<Person>
+  {
+    #region Constructors
+
+    /// <summary>
+    /// Returns a new instance of <see cref="EmsResponseAgencyDescriptionMustBeWithinMaximumLength"/>.
+    /// </summary>
+    public EmsResponseAgencyDescriptionMustBeWithinMaximumLength(IMetadataProvider<Person> metadataProvider)
+      : base(metadataProvider, nameof(Person.EmsResponseAgencyDescription))
+    {
+    }
+
+    #endregion
+
+    #region Instance methods
+
+    /// <summary>
+    /// Gets the <see cref="Person.EmsResponseAgencyDescription"/> string that should be evaluated.
+    /// </summary>
+    /// <param name="target">
+    /// The <see cref="Person"/> instance whose
+    /// <see cref="Person.EmsResponseAgencyDescription"/> property is to be evaluated.
+    /// </param>
+    /// <returns>
+    /// A <see cref="string"/> containing the EMS response agency description of the person.
+    /// </returns>
+    protected override string GetValue(Person target) => target.EmsResponseAgencyDescription;
+
+    #endregion
+  }
+}

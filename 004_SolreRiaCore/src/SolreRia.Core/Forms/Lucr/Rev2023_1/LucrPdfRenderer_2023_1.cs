@@ -1,0 +1,17 @@
+using ECrash.Core.Ioc;
+using ECrash.Pdf;
+using SolreRia.Core.Diagramming;
+
+namespace SolreRia.Core.Forms.Lucr.Rev2023_1;
+
+[Singleton]
+[Service(typeof(IPdfRenderer<LucrOptions>))]
+public class LucrPdfRenderer_2023_1 : LucrPdfRendererBase
+{
+    public new const string RevisionId = "Rev2023_1";
+
+    public LucrPdfRenderer_2023_1(IDiagramConverter diagramConverter, IPdfImageConverter imageConverter, IFormInfoProvider<LucrOptions> formInfoProvider, ILucrConfiguration lucrConfiguration)
+        : base(diagramConverter, imageConverter, formInfoProvider, lucrConfiguration, RevisionId)
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace SolreRia.Core.Models.CrashReports.ReferenceData
+{
+    public class DrugInvolvement : ECrash.Core.Models.ReferenceData.ReferenceDataBase
+    {
+        public DrugInvolvement(int id, ECrash.Core.RowVersion version)
+            : base(id, version)
+        { }
+    }
+}

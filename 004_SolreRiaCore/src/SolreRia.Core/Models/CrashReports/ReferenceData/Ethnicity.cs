@@ -1,0 +1,9 @@
+namespace SolreRia.Core.Models.CrashReports.ReferenceData
+{
+    public class Ethnicity : ECrash.Core.Models.ReferenceData.ReferenceDataBase
+    {
+        public Ethnicity(int id, ECrash.Core.RowVersion version)
+            : base(id, version)
+        { }
+    }
+}

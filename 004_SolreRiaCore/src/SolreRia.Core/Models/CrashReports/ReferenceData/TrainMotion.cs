@@ -1,0 +1,12 @@
+using ECrash.Core.Models.ReferenceData;
+using Newtonsoft.Json;
+
+
+namespace SolreRia.Core.Models.CrashReports.ReferenceData
+{
+    public class TrainMotion : ReferenceDataBase
+    {
+        public TrainMotion(int id, ECrash.Core.RowVersion version)
+            : base(id, version) { }
+    }
+}

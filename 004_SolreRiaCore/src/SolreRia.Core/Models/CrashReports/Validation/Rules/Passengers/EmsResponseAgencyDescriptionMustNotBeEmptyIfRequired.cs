@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Passengers
+{
+    public class EmsResponseAgencyDescriptionMustNotBeEmptyIfRequired : ValidationRuleBase<Passenger>
+    {
+        public EmsResponseAgencyDescriptionMustNotBeEmptyIfRequired(IMetadataProvider<Passenger> metadataProvider) : base(metadataProvider)
+        {
+        }
+
+        protected override void ValidateCore(Passenger target, ValidationReport report, IDictionary<string, object> context)
+        {
+            if (target.EmsResponseAgency == null)
+            {
+                return;
+            }
+
+            if (!target.EmsResponseAgency.RequiresDescription)
+            {
+                return;
+            }
+
+            if (string.IsNullOrWhiteSpace(target.EmsResponseAgencyDescription))
+            {
+                report.AddRecord(ValidationStatus.Warning).
+                       ForRule(this).
+                       AddTarget(target, "EmsResponseAgencyDescription").
+                       Append($"You must describe the EMS agency that transported {MetadataProvider.GetHumanReadableDescription(target)} to a medical facility.");
+            }
+        }
+    }
+}

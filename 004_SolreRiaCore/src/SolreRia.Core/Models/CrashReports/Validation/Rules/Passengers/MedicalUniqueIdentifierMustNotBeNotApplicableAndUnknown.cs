@@ -1,0 +1,11 @@
+using ECrash.Core.Models.Metadata;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Passengers
+{
+    public class MedicalUniqueIdentifierMustNotBeNotApplicableAndUnknown : People.MedicalUniqueIdentifierMustNotBeNotApplicableAndUnknownBase<Passenger>
+    {
+        public MedicalUniqueIdentifierMustNotBeNotApplicableAndUnknown(IMetadataProvider<Passenger> metadataProvider) : base(metadataProvider)
+        {
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using ECrash.Core.Models.Validation;
+using ECrash.Core.Models.Metadata;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.People;
+
+/// <summary>
+/// The address city must be null when unknown.
+/// </summary>
+public abstract class AddressCityMustBeNullIfUnknownBase<T> : ValidationRuleBase<T>
+    where T : Person
+{
+    ///<summary>
+    ///The constructor.
+    ///</summary>
+    ///<param name="metadataProvider"> An <see cref="IMetadataProvider{T}"/>. </param>
+    // ReSharper disable once NotNullOrRequiredMemberIsNotInitialized
+    protected AddressCityMustBeNullIfUnknownBase(IMetadataProvider<T> metadataProvider)
+        : base(metadataProvider)
+    {
+    }
+
+    ///<inheritdoc/>
+    protected override void ValidateCore(T target, ValidationReport report,
+        IDictionary<string, object> context)
+    {
+        if (target.IsAddressUnknown)
+        {
+            if (target.AddressCity != null)
+            {
+                report.AddRecord(ValidationStatus.Error)
+                    .ForRule(this)
+                    .AddTarget(target, nameof(target.AddressCity))
+                    .Append(
+                        $"{MetadataProvider.GetCodeDescription(target)}.{nameof(target.AddressCity)} must be null when {nameof(target.IsAddressUnknown)} is true.");
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using ECrash.Core.Models.Crash;
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Trains
+{
+	/// <inheritdoc />
+	public class NumberOfEnginesMustBeGreaterThanZero : ValidationRuleBase<Train>
+	{
+		/// <inheritdoc />
+		public NumberOfEnginesMustBeGreaterThanZero( IMetadataProvider<Train> metadataProvider ) : base( metadataProvider )
+		{
+		}
+
+		/// <inheritdoc />
+		protected override void ValidateCore( Train target, ValidationReport report, IDictionary<string, object> context )
+		{
+			if ( target.NumberOfEngines == null )
+			{
+				return;
+			}
+
+			if ( target.NumberOfEngines <= 0 )
+			{
+				report.AddRecord( ValidationStatus.Error )
+					.ForRule( this )
+					.AddTarget( target, nameof( Train.NumberOfEngines ) )
+					.Append( $"{this.MetadataProvider.GetCodeDescription( target )}.{nameof( Train.NumberOfEngines )} must be greater than zero." );
+			}
+		}
+	}
+}

@@ -1,0 +1,28 @@
+using ECrash.Core.Models.Crash;
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Trains
+{
+	/// <inheritdoc />
+	public class OperatorAddressPostalCodeMustBeNullIfUnknown : ValidationRuleBase<Train>
+	{
+		/// <inheritdoc />
+		public OperatorAddressPostalCodeMustBeNullIfUnknown( IMetadataProvider<Train> metadataProvider ) : base( metadataProvider )
+		{
+		}
+
+		/// <inheritdoc />
+		protected override void ValidateCore( Train target, ValidationReport report, IDictionary<string, object> context )
+		{
+			if ( target.IsOperatorAddressUnknown && target.OperatorAddressPostalCode != null )
+			{
+				report.AddRecord( ValidationStatus.Error )
+					.ForRule( this )
+					.AddTarget( target, nameof( Train.OperatorAddressPostalCode ) )
+					.Append(
+						$"{this.MetadataProvider.GetCodeDescription( target )}.{nameof( Train.OperatorAddressPostalCode )} must be null when {nameof( Train.IsOperatorAddressUnknown )} is true." );
+			}
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using ECrash.Core.Models.Crash;
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Trains
+{
+	/// <inheritdoc />
+	public class StruckCarPositionMustBeNullIfNotApplicable : ValidationRuleBase<Train>
+	{
+		/// <inheritdoc />
+		public StruckCarPositionMustBeNullIfNotApplicable( IMetadataProvider<Train> metadataProvider ) : base( metadataProvider )
+		{
+		}
+
+		/// <inheritdoc />
+		protected override void ValidateCore( Train target, ValidationReport report, IDictionary<string, object> context )
+		{
+			if ( target.StruckCarPosition.HasValue && target.IsStruckCarPositionNotApplicable )
+			{
+				report.AddRecord( ValidationStatus.Error )
+					.ForRule( this )
+					.AddTarget( target, nameof( Train.StruckCarPosition ) )
+					.Append( $"{this.MetadataProvider.GetCodeDescription( target )}.{nameof( Train.StruckCarPosition )} must be null when {nameof( Train.IsStruckCarPositionNotApplicable )} is true." );
+			}
+		}
+	}
+}

@@ -1,0 +1,32 @@
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
+{
+    public class ManeuverMustNotBeParkedIfVehicleTypeIsInTransport : ValidationRuleBase<Vehicle>
+    {
+        public ManeuverMustNotBeParkedIfVehicleTypeIsInTransport(IMetadataProvider<Vehicle> metadataProvider) : base(metadataProvider)
+        {
+        }
+
+        protected override void ValidateCore(Vehicle target, ValidationReport report, IDictionary<string, object> context)
+        {
+            if (target.Maneuver == null)
+                return;
+
+            if (target.Type == null)
+                return;
+
+            if (target.Type.IsInTransport && target.Maneuver.IsParked)
+                report
+                    .AddRecord(ValidationStatus.Warning)
+                    .ForRule(this)
+                    .AddTarget(target, nameof(target.Maneuver))
+                    .AddTarget(target, nameof(target.Type))
+                    .Append($"{MetadataProvider.GetHumanReadableDescription(target)} is in transport and cannot have its maneuver designated as \"Parked.\"");
+        }
+    }
+}

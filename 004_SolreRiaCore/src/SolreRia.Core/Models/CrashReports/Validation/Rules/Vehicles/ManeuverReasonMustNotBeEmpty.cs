@@ -1,0 +1,24 @@
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
+{
+    public class ManeuverReasonMustNotBeEmpty : ValidationRuleBase<Vehicle>
+    {
+        public ManeuverReasonMustNotBeEmpty(IMetadataProvider<Vehicle> metadataProvider) : base(metadataProvider)
+        {
+        }
+
+        protected override void ValidateCore(Vehicle target, ValidationReport report, IDictionary<string, object> context)
+        {
+            if (target.ManeuverReason == null)
+                report
+                    .AddRecord(ValidationStatus.Error)
+                    .ForRule(this)
+                    .AddTarget(target, nameof(target.ManeuverReason))
+                    .Append($"You must select the reason for the maneuver performed by {MetadataProvider.GetHumanReadableDescription(target)} prior to the crash.");
+        }
+    }
+}

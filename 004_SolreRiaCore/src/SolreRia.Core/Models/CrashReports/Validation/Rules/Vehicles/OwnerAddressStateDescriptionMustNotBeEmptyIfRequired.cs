@@ -1,0 +1,51 @@
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+using System.Collections.Generic;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
+{
+    /// <summary>
+    /// Represents a validation rule to ensure that
+    /// <see cref="Vehicle.OwnerAddressStateDescription"/> must not be <see langword="null"/>,
+    /// empty or contain only white-space characters if <see cref="Vehicle.OwnerAddressState"/>
+    /// has the "RequiresDescription" tag.
+    /// </summary>
+    public class OwnerAddressStateDescriptionMustNotBeEmptyIfRequired : ValidationRuleBase<Vehicle>
+    {
+        /// <summary>
+        /// Creates a new instance of the <see cref="OwnerAddressStateDescriptionMustNotBeEmptyIfRequired"/> for a specified metadata provider.
+        /// </summary>
+        /// <param name="metadataProvider">The metadata provider to be used for property descriptions.</param>
+        public OwnerAddressStateDescriptionMustNotBeEmptyIfRequired(IMetadataProvider<Vehicle> metadataProvider)
+            : base(metadataProvider)
+        { }
+
+        /// <summary>
+        /// Performs the validation of the target object.
+        /// </summary>
+        /// <param name="target">The target object to be validated.</param>
+        /// <param name="report">The current report in which to report a validation record if the target object fails validation.</param>
+        /// <param name="context">A dictionary of relevant user-defined parameters.</param>
+        protected override void ValidateCore(Vehicle target, ValidationReport report, IDictionary<string, object> context)
+        {
+            // This one is special since the state might be unknown
+            if (target.OwnerAddressState == null)
+            {
+                    return;
+                }
+
+            if (target.OwnerAddressState.RequiresDescription == false)
+            {
+                return;
+            }
+
+            if (string.IsNullOrWhiteSpace(target.OwnerAddressStateDescription))
+            {
+                report.AddRecord(ValidationStatus.Incomplete)
+                    .ForRule(this)
+                    .AddTarget(target, nameof(Vehicle.OwnerAddressStateDescription))
+                    .Append("You must describe the state from the address of the owner of " + MetadataProvider.GetHumanReadableDescription(target) + ".");
+            }
+        }
+    }
+}

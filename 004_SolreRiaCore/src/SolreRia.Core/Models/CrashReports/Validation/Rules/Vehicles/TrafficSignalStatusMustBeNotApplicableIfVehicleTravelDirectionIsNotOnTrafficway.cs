@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+using System.Linq;
+using ECrash.Core.Models.Validation;
+using ECrash.Core.Models.Metadata;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles {
+	public class TrafficSignalStatusMustBeNotApplicableIfVehicleTravelDirectionIsNotOnTrafficway : ValidationRuleBase<Vehicle> {
+		public TrafficSignalStatusMustBeNotApplicableIfVehicleTravelDirectionIsNotOnTrafficway(IMetadataProvider<Vehicle> metadataProvider)
+			: base(metadataProvider) {
+		}
+
+		protected override void ValidateCore(Vehicle target, ValidationReport report, IDictionary<string, object> context) {
+			if (target.TravelDirection == null) { return; }
+
+			if (target.TravelDirection.IsNotOnTrafficway) {
+				if (target.TrafficSignalStatus?.IsNotApplicable != true) {
+					report.AddRecord(ValidationStatus.Error)
+								.ForRule(this)
+								.AddTarget(target, nameof(target.TrafficSignalStatus))
+								.Append($"{MetadataProvider.GetCodeDescription(target)}.{nameof(target.TrafficSignalStatus)} must be Not applicable if {nameof(target.TravelDirection)} is NotOnTrafficway.");
+				}
+			}
+		}
+	}
+}

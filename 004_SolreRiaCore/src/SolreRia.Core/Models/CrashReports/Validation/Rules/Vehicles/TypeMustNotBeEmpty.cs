@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using System.Linq;
+
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
+{
+    using ECrash.Core.Models.Metadata;
+    using ECrash.Core.Models.Validation;
+    using CrashReports.ReferenceData;
+
+    public class TypeMustNotBeEmpty : ValidationRuleBase<Vehicle>
+    {
+        public TypeMustNotBeEmpty(IMetadataProvider<Vehicle> metadataProvider)
+            : base(metadataProvider)
+        {
+        }
+
+
+        protected override void ValidateCore(Vehicle target, ValidationReport report, IDictionary<string, object> context)
+        {
+            if (target.Type == null)
+            {
+                report.AddRecord(ValidationStatus.Required)
+                    .ForRule(this)
+                    .AddTarget(target, nameof(Vehicle.Type))
+                    .Append($"You must select the vehicle type for {this.MetadataProvider.GetHumanReadableDescription(target)}.");
+            }
+        }
+    }
+}

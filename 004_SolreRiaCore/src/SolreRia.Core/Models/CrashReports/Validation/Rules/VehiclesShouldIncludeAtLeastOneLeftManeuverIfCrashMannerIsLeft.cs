@@ -1,0 +1,37 @@
+using System.Collections.Generic;
+using System.Linq;
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+using Humanizer;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules
+{
+    public class VehiclesShouldIncludeAtLeastOneLeftManeuverIfCrashMannerIsLeft : ValidationRuleBase<CrashReport>
+    {
+        public VehiclesShouldIncludeAtLeastOneLeftManeuverIfCrashMannerIsLeft(IMetadataProvider<CrashReport> metadataProvider)
+            : base(metadataProvider)
+        {
+        }
+
+        protected override void ValidateCore(CrashReport target, ValidationReport report, IDictionary<string, object> context)
+        {
+            if (target.CrashManner == null || target.Vehicles.Count < 2 || target.Vehicles.Any(v => v.Maneuver == null))
+            {
+                return;
+            }
+
+            if (target.CrashManner.IsLeft)
+            {
+                if (!target.Vehicles.Any(v => v.Maneuver.IsLeft))
+                {
+                    string[] maneuverNames = { "Turning Left", "Making U-turn" };
+
+                    report.AddRecord(ValidationStatus.Warning)
+                        .ForRule(this)
+                        .AddTarget(target, "Vehicles")
+                        .Append($"At least one vehicle's Maneuver should be {maneuverNames.Humanize("or")} if the Manner of Crash is \"{target.CrashManner.Name}\".");
+                }
+            }
+        }
+    }
+}

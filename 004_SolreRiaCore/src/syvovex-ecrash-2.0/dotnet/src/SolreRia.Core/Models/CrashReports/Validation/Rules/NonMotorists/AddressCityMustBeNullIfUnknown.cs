@@ -1,0 +1,17 @@
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+
+using SolreRia.Core.Models.CrashReports.Validation.Rules.People;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.NonMotorists
+{
+    public class AddressCityMustBeNullIfUnknown : AddressCityMustBeNullIfUnknownBase<NonMotorist>
+    {
+        public AddressCityMustBeNullIfUnknown(IMetadataProvider<NonMotorist> metadataProvider)
+
+            : base(metadataProvider)
+
+        {
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using ECrash.Core.Models.ReferenceData;
+using ECrash.Core.Models.Metadata;
+using ECrash.Core.Models.Validation;
+
+using SolreRia.Core.Models.CrashReports.Validation.Rules.People;
+
+namespace SolreRia.Core.Models.CrashReports.Validation.Rules.NonMotorists
+{
+    public class DateOfBirthMustBeNullIfUnknown : DateOfBirthMustBeNullIfUnknownBase<NonMotorist>
+    {
+        public DateOfBirthMustBeNullIfUnknown(IMetadataProvider<NonMotorist> metadataProvider)
+
+            : base(metadataProvider)
+
+        {
+        }
+    }
+}
