@@ -28,7 +28,7 @@ public abstract class CoreInstaller : InstallerBase
 
     protected virtual void InstallSubResolvers(IWindsorContainer container)
     {
-        container.Kernel.Resolver.AddSubResolver(new CollectionResolver(container.Kernel, force: true));
+        container.Kernel.Resolver.AddSubResolver(new CollectionResolver(container.Kernel, allowEmptyCollections: true));
     }
 
     protected virtual void InstallFacilities(IWindsorContainer container)

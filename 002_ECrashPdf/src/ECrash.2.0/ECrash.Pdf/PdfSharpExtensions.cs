@@ -197,7 +197,7 @@ namespace ECrash.Pdf
                 for (var i = 0; i < iterations; i++)
                 {
                     var mid = (low + high) / 2;
-                    var newFont = new XFont(font.Name, mid, font.Style, font.PdfOptions);
+                    var newFont = new XFont(font.FontFamily.Name, mid, font.Style, font.PdfOptions);
 
                     size = g.MeasureString(text, newFont, format);
 

@@ -1,0 +1,9 @@
+namespace ECrash.Core.Database;
+
+/// <summary>
+/// An update of the program's data, applied once, in order of <see cref="Id" />.
+/// </summary>
+public interface IDatabaseUpdate
+{
+    string Id { get; }
+}

@@ -1,0 +1,1 @@
+namespace ECrash.Core.Database.Updater;
