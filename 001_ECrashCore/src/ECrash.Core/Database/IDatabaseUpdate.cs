@@ -1,3 +1,5 @@
+using ECrash.Core.Models.ReferenceData;
+
 namespace ECrash.Core.Database;
 
 /// <summary>
@@ -6,4 +8,9 @@ namespace ECrash.Core.Database;
 public interface IDatabaseUpdate
 {
     string Id { get; }
+
+    /// <summary>
+    /// Applies the update to the reference data.
+    /// </summary>
+    void Apply(ReferenceDataList referenceData);
 }

@@ -1,7 +1,7 @@
 using ECrash.Core.Ioc;
 using ECrash.Pdf;
 using SolreRia.Core.Diagramming;
-using SolreRia.Core.Forms.PdfOptions;
+using SolreRia.Core.Forms.Lucr;
 
 namespace SolreRia.Core.Forms.Lucr.Rev2024_1;
 

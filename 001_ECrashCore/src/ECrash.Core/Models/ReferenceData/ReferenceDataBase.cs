@@ -17,6 +17,15 @@ public abstract class ReferenceDataBase
     public const string MutuallyExclusiveTag = "MutuallyExclusive";
     public const string RequiresDescriptionTag = "RequiresDescription";
 
+    /// <summary>
+    /// Names of tags, for messages that name them.
+    /// </summary>
+    public static class TagNames
+    {
+        public const string No = NoTag;
+        public const string VehicleNotAtScene = "VehicleNotAtScene";
+    }
+
     protected ReferenceDataBase(int id, RowVersion version)
     {
         Id = id;
@@ -39,7 +48,7 @@ public abstract class ReferenceDataBase
     public string? Category { get; set; }
 
     [JsonProperty]
-    public int Order { get; set; }
+    public double Order { get; set; }
 
     [JsonProperty]
     public ISet<string> Tags { get; } = new SortedSet<string>(StringComparer.Ordinal);

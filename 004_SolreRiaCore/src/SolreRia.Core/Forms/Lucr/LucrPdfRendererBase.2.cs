@@ -1,9 +1,7 @@
-using SolreRia.Core.Models.CrashReports.ReferenceData.Cris;
 using ECrash.Pdf;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using MigraDoc.Rendering;
-using SolreRia.Core.Utilities.Xml;
 using Attachment = SolreRia.Core.Models.CrashReports.Attachment;
 using PdfSharp.Fonts;
 

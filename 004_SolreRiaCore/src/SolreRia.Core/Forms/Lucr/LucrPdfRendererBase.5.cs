@@ -1,4 +1,3 @@
-using Caliburn.Micro;
 using ECrash.Pdf;
 using SolreRia.Core.Models.CrashReports;
 using MigraDoc.DocumentObjectModel;

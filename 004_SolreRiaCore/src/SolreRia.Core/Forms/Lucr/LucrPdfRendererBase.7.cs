@@ -10,7 +10,7 @@ using PdfSharp.Pdf;
 
 namespace SolreRia.Core.Forms.Lucr;
 
-public abstract class LucrPdfRendererBase : DocumentPdfRendererBase<LucrOptions>
+public abstract partial class LucrPdfRendererBase : DocumentPdfRendererBase<LucrOptions>
 {
     protected virtual Task RenderVehicleCommercialPageAsync(PdfDocument pdf, XPdfForm template, FormInfo formInfo, LucrOptions options, int pageCount, int currentPage, Vehicle vehicle, CancellationToken cancellationToken = default)
     {

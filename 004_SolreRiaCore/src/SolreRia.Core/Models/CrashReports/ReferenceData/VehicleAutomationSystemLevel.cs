@@ -1,4 +1,4 @@
-using ECrash.Core.Models.CrashReports.ReferenceData;
+using SolreRia.Core.Models.CrashReports.ReferenceData;
 using ECrash.Core.Models.ReferenceData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

@@ -25,8 +25,8 @@ namespace SolreRia.Core.Models.CrashReports.BusinessRules.PersonRules
         }
         protected override void ApplyRule(Person model, ECrash.Core.Models.ReferenceData.ReferenceDataFilter referenceData)
         {
-            Date? crashDate = model.Root.CrashDate;
-            Date? dob = model.DateOfBirth;
+            DateTime? crashDate = model.Root.CrashDate;
+            DateTime? dob = model.DateOfBirth;
             if (crashDate != null && dob != null)
             {
                 // compute age as of crash date

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using ECrash.Core.Database.Updater.Updates;
-using ECrash.Core.Extensions;
 using ECrash.Core.Models.ReferenceData;
 using SolreRia.Core.Models.CrashReports.ReferenceData;
 

@@ -1,4 +1,4 @@
-using ECrash.Core.Models.CrashReports;
+using SolreRia.Core.Models.CrashReports;
 using ECrash.Core.Models.ReferenceData;
 
 namespace SolreRia.Core.Models.CrashReports.BusinessRules.VehicleRules

@@ -1,4 +1,4 @@
-using ECrash.Core.Models.CrashReports;
+using SolreRia.Core.Models.CrashReports;
 using ECrash.Core.Models.Document;
 using ECrash.Core.Models.ReferenceData;
 using SolreRia.Core.Models.CrashReports.ReferenceData;

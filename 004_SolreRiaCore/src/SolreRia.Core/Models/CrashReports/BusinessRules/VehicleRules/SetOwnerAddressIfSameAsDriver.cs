@@ -1,5 +1,5 @@
 using ECrash.Core.Models;
-using ECrash.Core.Models.CrashReports;
+using SolreRia.Core.Models.CrashReports;
 using ECrash.Core.Models.Document;
 using ECrash.Core.Models.ReferenceData;
 

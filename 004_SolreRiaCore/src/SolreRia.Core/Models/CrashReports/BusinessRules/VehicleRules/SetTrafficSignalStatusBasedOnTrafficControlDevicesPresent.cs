@@ -1,5 +1,5 @@
 using System.Linq;
-using ECrash.Core.Models.CrashReports;
+using SolreRia.Core.Models.CrashReports;
 using ECrash.Core.Models.Document;
 using ECrash.Core.Models.ReferenceData;
 using SolreRia.Core.Models.CrashReports.ReferenceData;

@@ -1,4 +1,4 @@
-using ECrash.Core.Models.Crash;
+using SolreRia.Core.Models.CrashReports;
 using ECrash.Core.Models.Metadata;
 using ECrash.Core.Models.Validation;
 

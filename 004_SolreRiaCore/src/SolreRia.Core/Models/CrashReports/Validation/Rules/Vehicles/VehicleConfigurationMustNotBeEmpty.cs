@@ -6,7 +6,7 @@ namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
 {
     using ECrash.Core.Models.Metadata;
     using ECrash.Core.Models.Validation;
-    using CrashReports.ReferenceData;
+    using SolreRia.Core.Models.CrashReports.ReferenceData;
 
     public class VehicleConfigurationMustNotBeEmpty : ValidationRuleBase<Vehicle>
     {

@@ -1,7 +1,7 @@
 namespace SolreRia.Core.Models.CrashReports.Validation.Rules.ConditionInfos
 {
     using System.Linq;
-    using Core.Models.CrashReports.ReferenceData;
+    using SolreRia.Core.Models.CrashReports.ReferenceData;
 
     public class DistractionActionMustNotBeNoIfConditionIsInattentive : ValidationRuleBase<ConditionInfo>
     {
