@@ -20,4 +20,12 @@ public static class StringExtensions
     {
         return string.Join(separator, values.Where(x => !string.IsNullOrWhiteSpace(x)).Select(x => x!.Trim()));
     }
+
+    /// <summary>
+    /// The length of the text without its leading and trailing white space (0 for null).
+    /// </summary>
+    public static int TrimmedLength(this string? value)
+    {
+        return value?.Trim().Length ?? 0;
+    }
 }

@@ -69,6 +69,6 @@ namespace SolreRia.Core.Models.CrashReports.ReferenceData
 
         #endregion JsonIgnored Properties
 
-        public MedicalFacility(int id, RowVersion version) : base(id, version) { }
+        public MedicalFacility(int id, RowVersion rowVersion) : base(id, rowVersion) { }
     }
 }

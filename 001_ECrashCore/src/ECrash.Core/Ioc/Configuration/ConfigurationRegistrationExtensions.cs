@@ -16,7 +16,7 @@ public static class ConfigurationRegistrationExtensions
         configure?.Invoke(options);
 
         return registration.UsingFactoryMethod((kernel, model, _) =>
-            ProxyGenerator.CreateInterfaceProxyWithoutTarget(model.Services.First(), new SettingsInterceptor(kernel.Resolve<ConfigurationFacility>(), options.Prefix)))
+            ProxyGenerator.CreateInterfaceProxyWithoutTarget(model.Services.First(), new SettingsInterceptor(kernel.Resolve<ConfigurationFacility>(), options.Prefix)), managedExternally: true)
             .LifestyleSingleton();
     }
 

@@ -14,6 +14,7 @@ public abstract class ReferenceDataBase
     public const string NotApplicableTag = "NotApplicable";
     public const string YesTag = "Yes";
     public const string NoTag = "No";
+    public const string OtherTag = "Other";
     public const string MutuallyExclusiveTag = "MutuallyExclusive";
     public const string RequiresDescriptionTag = "RequiresDescription";
 
@@ -90,6 +91,15 @@ public abstract class ReferenceDataBase
     {
         get => Tags.Contains(NoTag);
         set => SetTagPresence(NoTag, value);
+    }
+
+    /// <summary>
+    /// The value standing for anything the other values do not name.
+    /// </summary>
+    public bool IsOther
+    {
+        get => Tags.Contains(OtherTag);
+        set => SetTagPresence(OtherTag, value);
     }
 
     /// <summary>

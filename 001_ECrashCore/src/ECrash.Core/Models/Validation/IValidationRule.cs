@@ -1,15 +1,8 @@
 namespace ECrash.Core.Models.Validation;
 
 /// <summary>
-/// A validation rule of any target type.
+/// A validation rule of any target type: what a <see cref="ValidationRecord" /> names as its rule.
 /// </summary>
 public interface IValidationRule
-{
-}
-
-/// <summary>
-/// A validation rule of a target of type <typeparamref name="T" />.
-/// </summary>
-public interface IValidationRule<in T> : IValidationRule
 {
 }

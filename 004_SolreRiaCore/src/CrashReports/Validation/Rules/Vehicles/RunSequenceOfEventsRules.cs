@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ECrash.Core.Models.Validation;
-using SolreRia.Core.Models.CrashReports.Validation.Rules.SequenceOfEvents;
+using SolreRia.Core.Models.CrashReports.Validation.Rules.SequenceOfEventsItems;
 
 namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
 {

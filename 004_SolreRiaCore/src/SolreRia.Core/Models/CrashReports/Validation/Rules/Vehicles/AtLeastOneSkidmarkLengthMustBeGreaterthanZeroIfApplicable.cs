@@ -30,7 +30,7 @@ public class AtLeastOneSkidmarkLengthMustBeGreaterThanZeroIfApplicable : Validat
         if (!Fields.Any(x =>
         {
             var value = x.GetField(target);
-            return value is > 0 and not null;
+            return value is not null and > 0;
         }))
         {
             var record = report.AddRecord(ValidationStatus.Error)
