@@ -13,6 +13,7 @@ public class CrashReport : DocumentRoot<CrashReport>
     private string? _localCaseNumber;
     private string? _localCaseReferenceNumber;
     private string? _stateCaseNumber;
+    private string? _stateCaseId;
     private Guid _agencyId;
     private string? _agencyCode;
     private string? _agencyName;
@@ -159,6 +160,15 @@ public class CrashReport : DocumentRoot<CrashReport>
     {
         get => _stateCaseNumber;
         set => SetProperty(ref _stateCaseNumber, value);
+    }
+
+    /// <summary>
+    /// The id the state gives the crash case (its 4th and 5th digits are the year, as the download command reads them).
+    /// </summary>
+    public string? StateCaseId
+    {
+        get => _stateCaseId;
+        set => SetProperty(ref _stateCaseId, value);
     }
 
     /// <summary>
