@@ -44,4 +44,16 @@ public class VendorDownloadCrashReportSettings: AuthenticationSettings
     [Description("Redacts sensitive data on the PDF."),
      CommandOption("--redact")]
     public bool Redact { get; set; }
+
+    [Description("The folder to which the diagram file is written."),
+     CommandOption("--diagram-output <folder>")]
+    public string? DiagramOutputPath { get; set; }
+
+    [Description("The folder to which the attachments are written."),
+     CommandOption("--attachment-output <folder>")]
+    public string? AttachmentOutputPath { get; set; }
+
+    [Description("Seconds to wait between tries while the crash report is not found (0: do not wait)."),
+     CommandOption("--wait <seconds>")]
+    public int WaitSeconds { get; set; }
 }

@@ -6,8 +6,16 @@ namespace SolreRia.Console.Settings;
 public class VendorDownloadCrashReportsSettings: VendorDownloadCrashReportStatusesSettings
 {
     [Description("The path to the folder to which crash report data should be written."),
-     CommandArgument(0, "[outputFolder]"), DefaultValue("CrashReports")]
-    public string? OutputFolder { get; set; }
+     CommandArgument(1, "[outputFolder]")]
+    public string? OutputPath { get; set; }
+
+    [Description("Only the crash reports whose state case ID contains one of these characters (trailing zeros ignored)."),
+     CommandOption("--filter <filter>")]
+    public string? Filter { get; set; }
+
+    [Description("Write each crash report's files into year/month/day folders under the output folder."),
+     CommandOption("--keep-dir-structure")]
+    public bool KeepDirStructure { get; set; }
 
     [Description("Download diagram files."),
      CommandOption("--diagrams")]

@@ -29,7 +29,7 @@ public class VendorDownloadAttachmentCommand : VendorCommandBase<VendorDownloadA
         await using var inputStream = await settings.Url
             .AppendPathSegments("vendor/download/v1/attachment", settings.Id, settings.Hash, settings.Filename)
             .WithOAuthBearerToken(token)
-            .GetStreamAsync(HttpCompletionOption.ResponseHeadersRead);
+            .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 
         await using var outputStream = File.Create(outputPath);
         await inputStream.CopyToAsync(outputStream);

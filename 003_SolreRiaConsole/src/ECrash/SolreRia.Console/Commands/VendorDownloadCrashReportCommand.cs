@@ -54,7 +54,7 @@ public class VendorDownloadCrashReportCommand : VendorCommandBase<VendorDownload
             Logger.Debug($"Downloading diagram {result.Diagram.Filename}...");
             using var inputStream = await driveUrl.Clone().AppendPathSegment(result.Diagram.Tag, false)
                 .WithOAuthBearerToken(token)
-                .GetStreamAsync(HttpCompletionOption.ResponseHeadersRead);
+                .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 
             await using var outputStream = File.Create(Path.Combine(settings.DiagramOutputPath, Path.GetFileName(result.Diagram.Filename)));
             await inputStream.CopyToAsync(outputStream);
@@ -67,7 +67,7 @@ public class VendorDownloadCrashReportCommand : VendorCommandBase<VendorDownload
                 Logger.Debug($"Downloading attachment {attachment.Filename}...");
                 using var inputStream = await driveUrl.Clone().AppendPathSegment(attachment.Tag, false)
                     .WithOAuthBearerToken(token)
-                    .GetStreamAsync(HttpCompletionOption.ResponseHeadersRead);
+                    .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 
                 await using var outputStream = File.Create(Path.Combine(settings.AttachmentOutputPath, Path.GetFileName(attachment.Filename)));
                 await inputStream.CopyToAsync(outputStream);

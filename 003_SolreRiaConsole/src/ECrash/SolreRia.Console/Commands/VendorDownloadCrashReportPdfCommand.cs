@@ -26,7 +26,7 @@ public class VendorDownloadCrashReportPdfCommand : VendorCommandBase<VendorDownl
 
         using var reportPdfStream = await reportPdfUrl
             .WithOAuthBearerToken(token)
-            .GetStreamAsync(HttpCompletionOption.ResponseHeadersRead);
+            .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 
         if (string.IsNullOrWhiteSpace(settings.JsonOutputPath))
         {
@@ -41,10 +41,10 @@ public class VendorDownloadCrashReportPdfCommand : VendorCommandBase<VendorDownl
             }
             else
             {
-                var drivePath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath.Replace("/", "\\"));
+                var drivePath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath);
                 if (Directory.Exists(drivePath))
                 {
-                    drivePath = $"{drivePath}\\{settings.Id}_{settings.FormType}.pdf";
+                    drivePath = Path.Combine(drivePath, $"{settings.Id}_{settings.FormType}.pdf");
                 }
                 await using var fileStream = File.Create(drivePath);
                 AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{drivePath}[/]");
@@ -57,10 +57,10 @@ public class VendorDownloadCrashReportPdfCommand : VendorCommandBase<VendorDownl
         {
             if (!string.IsNullOrWhiteSpace(settings.PdfOutputPath))
             {
-                var drivePath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath.Replace("/", "\\"));
+                var drivePath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath);
                 if (Directory.Exists(drivePath))
                 {
-                    drivePath = $"{drivePath}\\{settings.Id}_{settings.FormType}.pdf";
+                    drivePath = Path.Combine(drivePath, $"{settings.Id}_{settings.FormType}.pdf");
                 }
                 await using var fileStream2 = File.Create(drivePath);
                 AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{drivePath}[/]");

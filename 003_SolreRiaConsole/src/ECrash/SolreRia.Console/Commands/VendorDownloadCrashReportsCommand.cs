@@ -82,7 +82,7 @@ public class VendorDownloadCrashReportsCommand : VendorCommandBase<VendorDownloa
                     using var inputStream = await settings.Url
                         .AppendPathSegments("vendor/download/v1/diagram", id, crashReportResult.Diagram.Tag)
                         .WithOAuthBearerToken(token)
-                        .GetStreamAsync(HttpCompletionOption.ResponseHeadersRead);
+                        .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 
                     await using var outputStream = File.Create(Path.Combine(outputPath, Path.GetFileName(crashReportResult.Diagram.Filename)));
                     await inputStream.CopyToAsync(outputStream);
@@ -94,7 +94,7 @@ public class VendorDownloadCrashReportsCommand : VendorCommandBase<VendorDownloa
                     using var inputStream = await settings.Url
                         .AppendPathSegments("vendor/download/v1/attachment", id, attachment.Tag)
                         .WithOAuthBearerToken(token)
-                        .GetStreamAsync(HttpCompletionOption.ResponseHeadersRead);
+                        .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 
                     await using var outputStream = File.Create(Path.Combine(outputPath, "attachments", Path.GetFileName(attachment.Filename)));
                     await inputStream.CopyToAsync(outputStream);
