@@ -21,11 +21,11 @@ public class SampleOptions
 [Startable]
 public class SampleStartable
 {
-    public static int Starts;
+    public static readonly System.Collections.Concurrent.ConcurrentBag<Castle.MicroKernel.IKernel> StartedIn = new();
 
-    public SampleStartable()
+    public SampleStartable(Castle.MicroKernel.IKernel kernel)
     {
-        Interlocked.Increment(ref Starts);
+        StartedIn.Add(kernel);
     }
 }
 
@@ -65,10 +65,8 @@ public class RegistrationTests
     [Fact]
     public void StartableComponentIsStartedByTheInstall()
     {
-        var before = SampleStartable.Starts;
-
         using var container = CreateContainer();
 
-        Assert.Equal(before + 1, SampleStartable.Starts);
+        Assert.Single(SampleStartable.StartedIn, kernel => kernel == container.Kernel);
     }
 }
