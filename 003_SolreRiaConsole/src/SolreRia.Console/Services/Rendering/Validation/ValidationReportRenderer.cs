@@ -61,11 +61,13 @@ public class ValidationReportRenderer : IValidationReportRenderer
     {
         RenderSummary(report);
 
-        // a record appears under each node it targets, the nodes in the order of their first record
+        // a record appears once under each node it targets (with the node's properties it names), the nodes in the order of their first record
         var groups = report.Records
             .SelectMany(record => record.Targets.Count == 0
-                ? new[] { (Node: NoTarget, Property: (string?)null, Record: record) }
-                : record.Targets.Select(target => (Node: target.NodeDescription ?? NoTarget, Property: target.PropertyName, Record: record)))
+                ? new[] { (Node: NoTarget, Properties: string.Empty, Record: record) }
+                : record.Targets
+                    .GroupBy(target => target.NodeDescription ?? NoTarget)
+                    .Select(node => (Node: node.Key, Properties: string.Join(", ", node.Select(target => target.PropertyName).Where(name => !string.IsNullOrEmpty(name)).Distinct()), Record: record)))
             .GroupBy(entry => entry.Node);
 
         foreach (var group in groups)
@@ -73,10 +75,10 @@ public class ValidationReportRenderer : IValidationReportRenderer
             AnsiConsole.WriteLine();
             AnsiConsole.MarkupLine($"[bold]{Markup.Escape(group.Key)}[/]");
 
-            foreach (var (_, property, record) in group.OrderByDescending(entry => entry.Record.Status))
+            foreach (var (_, properties, record) in group.OrderByDescending(entry => entry.Record.Status))
             {
-                var propertyText = string.IsNullOrEmpty(property) ? string.Empty : $"{Markup.Escape(property)}: ";
-                AnsiConsole.MarkupLine($"  [{GetColor(record)}]{record.Status}[/] {propertyText}{Markup.Escape(record.Text.Trim())}");
+                var propertiesText = properties.Length == 0 ? string.Empty : $"{Markup.Escape(properties)}: ";
+                AnsiConsole.MarkupLine($"  [{GetColor(record)}]{record.Status}[/] {propertiesText}{Markup.Escape(record.Text.Trim())}");
             }
         }
     }
