@@ -103,6 +103,8 @@ public abstract partial class LucrPdfRendererBase :
 		{
 			template.PageIndex = i;
 			var page = pdf.AddPage();
+			page.Width = XUnit.FromPoint(template.PointWidth);
+			page.Height = XUnit.FromPoint(template.PointHeight);
 			using var g = XGraphics.FromPdfPage(page);
 			g.DrawImage(template, 0, 0, page.Width, page.Height);
 		}

@@ -98,7 +98,8 @@ internal static class LucrGraphicsExtensions
     }
 
     /// <summary>
-    /// <c>DrawText(formInfo, page, component, value, offsetX, offsetY[, format])</c>.
+    /// <c>DrawText(formInfo, page, component, value, offsetX, offsetY[, format])</c>. The redaction is only ever named: a
+    /// <c>(value, null, null, format, redact, redactedText)</c> call must not bind here (null would become an <see cref="XUnit" />).
     /// </summary>
     public static void DrawText(
         this XGraphics g,
@@ -109,8 +110,8 @@ internal static class LucrGraphicsExtensions
         XUnit columnOffset,
         XUnit rowOffset,
         XStringFormat? format = default,
-        bool redact = false,
-        string redactString = "XXXXX")
+        string redactString = "XXXXX",
+        bool redact = false)
     {
         PdfSharpExtensions.DrawText(
             g,

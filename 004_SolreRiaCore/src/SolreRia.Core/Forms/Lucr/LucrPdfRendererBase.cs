@@ -26,6 +26,8 @@ namespace SolreRia.Core.Forms.Lucr
         protected virtual XGraphics RenderTemplate(PdfPage page, XPdfForm template, FormInfo formInfo, LucrOptions options, int pageCount, int currentPage, string pageName)
         {
             template.PageIndex = GetTemplatePageIndex(pageName);
+            page.Width = XUnit.FromPoint(template.PointWidth); // the page is sized like the form's (a new page's size follows the machine's region)
+            page.Height = XUnit.FromPoint(template.PointHeight);
             var xGraphics = XGraphics.FromPdfPage(page);
             xGraphics.DrawImage(template, 0, 0, page.Width, page.Height);
             xGraphics.TryDrawText(formInfo, pageName, "PageNumber", currentPage);
@@ -160,7 +162,7 @@ namespace SolreRia.Core.Forms.Lucr
             
             var sb = new StringBuilder();
 
-            var raw = report.Narrative;
+            var raw = report.Narrative ?? string.Empty;
             raw = CrlfRegex.Replace(raw, Environment.NewLine); //Windows can get a little wacky with newlines...
             sb.AppendLine(raw);
             
