@@ -74,9 +74,16 @@ public abstract class DocumentSerializerBase<TDocument> : IDocumentSerializer<TD
     /// </summary>
     protected virtual void Prepare(TDocument document)
     {
+        var referenceData = ReferenceDataCache.GetAll();
+        if (referenceData.ReferenceData.Count == 0)
+        {
+            // a program that holds no reference data yet (the console before it reads a reference data file) only reads the document
+            return;
+        }
+
         using (document.SuspendNotifications())
         {
-            document.SynchronizeReferenceData(ReferenceDataCache.GetAll());
+            document.SynchronizeReferenceData(referenceData);
             document.ApplyBusinessRulesOnce(BusinessRules);
         }
 
