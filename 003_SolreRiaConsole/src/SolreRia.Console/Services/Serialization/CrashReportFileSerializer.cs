@@ -1,8 +1,6 @@
 using System.IO.Compression;
 using Castle.Core.Logging;
-using ECrash.Core.Models.Document;
 using ECrash.Core.Models.Document.Serialization;
-using ECrash.Core.Models.ReferenceData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using SolreRia.Core.Models.CrashReports;
@@ -17,19 +15,13 @@ public class CrashReportFileSerializer : ICrashReportSerializer
     private const string CrashReportKey = "CrashReport";
 
     private readonly IDocumentSerializer<CrashReport> _documentSerializer;
-    private readonly IReferenceDataCache _referenceDataCache;
-    private readonly IList<IBusinessRule<CrashReport>> _businessRules;
     private readonly ILogger _logger;
 
     public CrashReportFileSerializer(
         IDocumentSerializer<CrashReport> documentSerializer,
-        IReferenceDataCache referenceDataCache,
-        IList<IBusinessRule<CrashReport>> businessRules,
         ILogger logger)
     {
         _documentSerializer = documentSerializer;
-        _referenceDataCache = referenceDataCache;
-        _businessRules = businessRules;
         _logger = logger;
     }
 
@@ -77,19 +69,9 @@ public class CrashReportFileSerializer : ICrashReportSerializer
             throw new InvalidDataException($"The file \"{path}\" holds no crash report JSON object.");
         }
 
-        var crashReport = token.ToObject<CrashReport>(JsonSerializer.CreateDefault())
-                          ?? throw new InvalidDataException($"The file \"{path}\" holds no crash report.");
-
-        // as the document serializer does with what it reads
-        using (crashReport.SuspendNotifications())
-        {
-            crashReport.SynchronizeReferenceData(_referenceDataCache.GetAll());
-            crashReport.ApplyBusinessRulesOnce(_businessRules);
-        }
-
-        crashReport.AttachBusinessRules(_businessRules);
-
-        return crashReport;
+        // the report is only read: the commands bind it to reference data (crashReport validate) or the API does
+        return token.ToObject<CrashReport>(JsonSerializer.CreateDefault())
+               ?? throw new InvalidDataException($"The file \"{path}\" holds no crash report.");
     }
 
     /// <summary>
