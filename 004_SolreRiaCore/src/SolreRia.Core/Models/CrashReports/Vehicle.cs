@@ -892,6 +892,7 @@ public class Vehicle : DocumentNode<CrashReport>, IHasVehicleRegistration
         set => SetProperty(ref _isMotorCarrierAddressUnknown, value);
     }
 
+    [MaxLength(50)]
     public string? MotorCarrierPhoneNumber
     {
         get => _motorCarrierPhoneNumber;
