@@ -19,20 +19,7 @@ public abstract class DocumentCollectionBase<TRoot, TItem> : Collection<TItem>, 
     [JsonIgnore]
     public int Index => Parent is IList list ? list.IndexOf(this) : -1;
 
-    public bool TryGetParent<TParent>(out TParent parent) where TParent : class
-    {
-        for (var node = Parent; node != null; node = node.Parent)
-        {
-            if (node is TParent found)
-            {
-                parent = found;
-                return true;
-            }
-        }
-
-        parent = null!;
-        return false;
-    }
+    public bool TryGetParent<TParent>(out TParent parent) where TParent : class => DocumentNodeAncestors.TryFind(Parent, out parent);
 
     public virtual IEnumerable<IDocumentNode<TRoot>> EnumerateChildren() => this.OfType<IDocumentNode<TRoot>>().Where(child => child.Parent == this);
 
