@@ -98,6 +98,17 @@ public class CrashReportStore
     }
 
     /// <summary>
+    /// How many stored reports have a state case ID of that two-digit year (its 4th and 5th characters).
+    /// </summary>
+    public int CountStateCaseIds(string year)
+    {
+        lock (_sync)
+        {
+            return _reports.Values.Count(report => report.StateCaseId?.Length == 9 && report.StateCaseId.Substring(3, 2) == year);
+        }
+    }
+
+    /// <summary>
     /// The agency's reports changed after a row version, oldest change first, at most <paramref name="count" />.
     /// </summary>
     public IList<StoredCrashReport> GetChangedAfter(Guid agencyId, RowVersion rowVersion, int count)

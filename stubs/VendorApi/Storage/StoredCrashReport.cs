@@ -21,6 +21,11 @@ public class StoredCrashReport
     public string? LocalCaseNumber { get; set; }
 
     /// <summary>
+    /// The id the state gives the report when its first upload completes (<see cref="CrashReport.StateCaseId" />), kept for its later revisions.
+    /// </summary>
+    public string? StateCaseId { get; set; }
+
+    /// <summary>
     /// The latest revision.
     /// </summary>
     public int Revision { get; set; }

@@ -144,6 +144,7 @@ public class CrashReportUploads
 
         crashReport.Status = status;
         crashReport.Revision = revision;
+        crashReport.StateCaseId = previous?.StateCaseId ?? NewStateCaseId(crashReport);
 
         var files = new Dictionary<string, byte[]>();
         var stored = new StoredCrashReport
@@ -152,6 +153,7 @@ public class CrashReportUploads
             AgencyId = crashReport.AgencyId,
             NodeId = crashReport.NodeId,
             LocalCaseNumber = crashReport.LocalCaseNumber,
+            StateCaseId = crashReport.StateCaseId,
             Revision = revision,
             Status = status,
             LastModified = DateTime.UtcNow,
@@ -165,6 +167,17 @@ public class CrashReportUploads
         await _serializer.SerializeAsync(crashReport, zip);
         _store.SaveRevision(stored, zip.ToArray(), files);
         return stored;
+    }
+
+    /// <summary>
+    /// The state's id of a report stored for the first time: its parish's code in 3 digits, the two-digit year of its crash
+    /// date and the number of that year's reports in the store, this one included, in 4 digits.
+    /// </summary>
+    private string NewStateCaseId(CrashReport crashReport)
+    {
+        var parish = int.TryParse(crashReport.Parish?.Code, out var code) ? code : 0;
+        var year = ((crashReport.CrashDate ?? DateTime.UtcNow).Year % 100).ToString("00");
+        return $"{parish:000}{year}{_store.CountStateCaseIds(year) + 1:0000}";
     }
 
     private static StoredFile ToStoredFile(IDocumentAttachment attachment, IDictionary<string, byte[]> files)

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.IO.Compression;
 using System.Net;
 using System.Net.Sockets;
 using ECrash.Core.Models.Validation;
@@ -174,6 +175,33 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
         Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, folder).ExitCode);
         Assert.True(File.Exists(Path.Combine(folder, "diagram1.svg")));
         Assert.True(File.Exists(Path.Combine(folder, "attachments", "statement.txt")));
+
+        // a second report, of a crash a year before the sample's: the API gives it the state case ID 001250001 (the sample: 001260001)
+        var second = InWork("second.lacr");
+        File.Copy(ConsoleFixture.Sample, second);
+        using (var zip = ZipFile.Open(second, ZipArchiveMode.Update))
+        {
+            var entry = zip.GetEntry("CrashReport.json")!;
+            JObject report;
+            using (var reader = new StreamReader(entry.Open())) report = JObject.Parse(reader.ReadToEnd().Replace("2026-12-08", "2025-12-08"));
+            report["NodeId"] = Guid.NewGuid();
+            report["LocalCaseNumber"] = "CASE-002";
+            entry.Delete();
+            using var writer = new StreamWriter(zip.CreateEntry("CrashReport.json").Open());
+            writer.Write(report.ToString());
+        }
+        var secondId = (string)JObject.Parse(_f.RunVendor("vendor", "upload", second, "--last-name", "Doe").Output)["Result"]!["Id"]!;
+
+        // year (from the state case ID) / month / day folders
+        var dated = Directory.CreateDirectory(InWork("dated")).FullName;
+        Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, dated, "--keep-dir-structure").ExitCode);
+        Assert.Equal(new[] { "2025", "2026" }, Directory.GetDirectories(dated).Select(Path.GetFileName).Order());
+        Assert.Matches(@"^2026/\d\d/\d\d/diagram1\.svg$", Path.GetRelativePath(dated, Directory.GetFiles(Path.Combine(dated, "2026"), "*.svg", SearchOption.AllDirectories).Single()));
+
+        // the reports whose state case ID holds a 5 (the filter's trailing zeros ignored), each in a folder named by its id
+        Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, "--filter", "50").ExitCode);
+        Assert.True(File.Exists(InWork(Path.Combine(secondId, "diagram1.svg"))));
+        Assert.False(Directory.Exists(InWork(_f.ReportId)));
     }
 
     [Fact]
