@@ -1,3 +1,4 @@
+using System.Reflection;
 using ECrash.Core.Models.ReferenceData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
