@@ -198,8 +198,8 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
         Assert.Equal(new[] { "2025", "2026" }, Directory.GetDirectories(dated).Select(Path.GetFileName).Order());
         Assert.Matches(@"^2026/\d\d/\d\d/diagram1\.svg$", Path.GetRelativePath(dated, Directory.GetFiles(Path.Combine(dated, "2026"), "*.svg", SearchOption.AllDirectories).Single()));
 
-        // the reports whose state case ID holds a 5 (the filter's trailing zeros ignored), each in a folder named by its id
-        Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, "--filter", "50").ExitCode);
+        // the reports whose state case ID begins with 00125 (the filter's trailing zeros ignored), each in a folder named by its id
+        Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, "--filter", "001250000").ExitCode);
         Assert.True(File.Exists(InWork(Path.Combine(secondId, "diagram1.svg"))));
         Assert.False(Directory.Exists(InWork(_f.ReportId)));
     }

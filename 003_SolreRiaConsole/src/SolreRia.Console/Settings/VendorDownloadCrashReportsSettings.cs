@@ -9,7 +9,7 @@ public class VendorDownloadCrashReportsSettings: VendorDownloadCrashReportStatus
      CommandArgument(1, "[outputFolder]")]
     public string? OutputPath { get; set; }
 
-    [Description("Only the crash reports whose state case ID contains one of these characters (trailing zeros ignored)."),
+    [Description("Only the crash reports whose state case ID begins with this one (trailing zeros ignored)."),
      CommandOption("--filter <filter>")]
     public string? Filter { get; set; }
 

@@ -58,7 +58,7 @@ public class VendorDownloadCrashReportsCommand : VendorCommandBase<VendorDownloa
             {
                 if (filter != string.Empty && 
                     crashReportResult?.CrashReport?.CrashReport?.StateCaseId.ToString() is { } stateCaseId &&
-                    !filter.Any(stateCaseId.Contains))
+                    !stateCaseId.StartsWith(filter))
                 {
                     continue;
                 }
