@@ -34,7 +34,7 @@ public class VendorDownloadCrashReportPdfSettings: AuthenticationSettings
     public string? JsonOutputPath { get; set; }
 
     [Description("The revision of the crash report to download."),
-     CommandOption("--revision")]
+     CommandOption("--revision <revision>")]
     public int Revision { get; set; }
 
     [Description("Omit any attached documents from the PDF."),
