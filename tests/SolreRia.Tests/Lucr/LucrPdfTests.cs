@@ -65,6 +65,26 @@ public class LucrPdfTests : IClassFixture<CrashReportContainer>
         Assert.Equal(2 + 3 * 2 + 2 + 1 + 1 + 1 + 2 + 1 + 1, pdf.PageCount);
     }
 
+    [Fact]
+    public async Task ARedactedSummaryLeavesOutThePropertyOwnersDetails()
+    {
+        var exporter = _container.Resolve<IPdfExporter<LucrOptions>>();
+
+        async Task<byte[]> RenderSummaryBackPage(string? ownerDetails)
+        {
+            var report = new CrashReport { CrashDate = new DateTime(2024, 6, 1) };
+            report.DamagedNonVehicularProperty.Add(new NonVehicularProperty { OwnerName = ownerDetails, OwnerPhoneNumber = ownerDetails, OwnerAddressStreet = ownerDetails });
+            var bytes = await exporter.ExportPdfAsync(new LucrOptions { CrashReport = report, Redact = true });
+
+            using var pdf = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Import);
+            var contents = pdf.Pages[1].Contents.Elements;
+            return Enumerable.Range(0, contents.Count).SelectMany(i => contents.GetDictionary(i)!.Stream.UnfilteredValue).ToArray();
+        }
+
+        // redacted, the page is drawn as if the owner's name, phone number and address were not given
+        Assert.Equal(await RenderSummaryBackPage(null), await RenderSummaryBackPage("Ed Owner"));
+    }
+
     private static CrashReport CreateReport(ReferenceDataList referenceData)
     {
         var sentences = "Vehicle 1 was northbound on Main Street and Vehicle 2 was turning left from Oak Avenue when they collided "

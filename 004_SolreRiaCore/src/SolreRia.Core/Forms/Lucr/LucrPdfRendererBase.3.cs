@@ -88,15 +88,18 @@ public abstract partial class LucrPdfRendererBase : DocumentPdfRendererBase<Lucr
                 gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyDamageNumber", propertyDamage.Number, yOffset: propertyDamagePdfYOffset);
                 gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyDamageType", propertyDamage.PropertyType?.Code, yOffset: propertyDamagePdfYOffset);
                 gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyDamageSeverity", propertyDamage.DamageSeverity?.Code, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawCheck(formInfo, "02_Summary_Back", $"IsPropertyOwnerNameUnknown", propertyDamage.IsOwnerNameUnknown, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerName", propertyDamage.OwnerName, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawCheck(formInfo, "02_Summary_Back", $"IsPropertyOwnerPhoneNumberUnknown", propertyDamage.IsOwnerPhoneNumberUnknown, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerPhoneNumber", propertyDamage.OwnerPhoneNumber, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawCheck(formInfo, "02_Summary_Back", $"IsPropertyOwnerAddressUnknown", propertyDamage.IsOwnerAddressUnknown, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressStreet", propertyDamage.OwnerAddressStreet, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressCity", propertyDamage.OwnerAddressCity, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
-                gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressState", propertyDamage.OwnerAddressState?.Code, alignment: XStringFormats.CenterLeft, valueIfRedacting: "XX", yOffset: propertyDamagePdfYOffset);
-                gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressPostalCode", propertyDamage.OwnerAddressPostalCode, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
+                if (!options.Redact)
+                {
+                    gfx.DrawCheck(formInfo, "02_Summary_Back", $"IsPropertyOwnerNameUnknown", propertyDamage.IsOwnerNameUnknown, yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerName", propertyDamage.OwnerName, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawCheck(formInfo, "02_Summary_Back", $"IsPropertyOwnerPhoneNumberUnknown", propertyDamage.IsOwnerPhoneNumberUnknown, yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerPhoneNumber", propertyDamage.OwnerPhoneNumber, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawCheck(formInfo, "02_Summary_Back", $"IsPropertyOwnerAddressUnknown", propertyDamage.IsOwnerAddressUnknown, yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressStreet", propertyDamage.OwnerAddressStreet, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressCity", propertyDamage.OwnerAddressCity, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressState", propertyDamage.OwnerAddressState?.Code, alignment: XStringFormats.CenterLeft, valueIfRedacting: "XX", yOffset: propertyDamagePdfYOffset);
+                    gfx.DrawText(formInfo, "02_Summary_Back", $"PropertyOwnerAddressPostalCode", propertyDamage.OwnerAddressPostalCode, alignment: XStringFormats.CenterLeft, yOffset: propertyDamagePdfYOffset);
+                }
             }
         }
 
