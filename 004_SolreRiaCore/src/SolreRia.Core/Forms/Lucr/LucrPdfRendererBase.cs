@@ -80,7 +80,7 @@ namespace SolreRia.Core.Forms.Lucr
             return Task.CompletedTask;
         }
 
-        protected virtual Task RenderDiagramPageAsync(
+        protected virtual async Task RenderDiagramPageAsync(
             PdfDocument pdf,
             XPdfForm template,
             FormInfo formInfo,
@@ -96,8 +96,7 @@ namespace SolreRia.Core.Forms.Lucr
             using var xGraphics = RenderTemplate(page, template, formInfo, options, pageCount, currentPage, "15_Diagram");
 
             xGraphics.DrawText(formInfo, "15_Diagram", "DiagramNumber", diagram.Number);
-            xGraphics.DrawImageAsync(formInfo, "15_Diagram", "Diagram", ImageConverter, image);
-            return Task.CompletedTask;
+            await xGraphics.DrawImageAsync(formInfo, "15_Diagram", "Diagram", ImageConverter, image);
         }
 
         protected virtual Task RenderNarrativePageAsync(
