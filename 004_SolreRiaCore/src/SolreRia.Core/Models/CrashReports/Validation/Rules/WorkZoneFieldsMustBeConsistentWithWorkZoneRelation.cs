@@ -20,54 +20,54 @@ namespace SolreRia.Core.Models.CrashReports.Validation.Rules
 
             if (target.WorkZoneRelation.IsNo)
             {
-                if (!target.WorkZoneLocation.IsNotApplicable)
+                if (target.WorkZoneLocation?.IsNotApplicable != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkZoneLocation), "Work Zone Location");
                 }
 
-                if (!target.WorkZoneType.IsNotApplicable)
+                if (target.WorkZoneType?.IsNotApplicable != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkZoneType), "Work Zone Type");
                 }
 
-                if (!target.WorkZoneCircumstance.IsNotApplicable)
+                if (target.WorkZoneCircumstance?.IsNotApplicable != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkZoneCircumstance), "Work Zone Circumstances");
                 }
 
-                if (!target.WorkerPresence.IsNotApplicable)
+                if (target.WorkerPresence?.IsNotApplicable != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkerPresence), "Worker Presence");
                 }
 
-                if (!target.LawEnforcementPresence.IsNotApplicable)
+                if (target.LawEnforcementPresence?.IsNotApplicable != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.LawEnforcementPresence), "Law Enforcement Presence");
                 }
             }
             else if (target.WorkZoneRelation.IsUnknown)
             {
-                if (!target.WorkZoneLocation.IsUnknown)
+                if (target.WorkZoneLocation?.IsUnknown != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkZoneLocation), "Work Zone Location");
                 }
 
-                if (!target.WorkZoneType.IsUnknown)
+                if (target.WorkZoneType?.IsUnknown != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkZoneType), "Work Zone Type");
                 }
 
-                if (!target.WorkZoneCircumstance.IsUnknown)
+                if (target.WorkZoneCircumstance?.IsUnknown != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkZoneCircumstance), "Work Zone Circumstances");
                 }
 
-                if (!target.WorkerPresence.IsUnknown)
+                if (target.WorkerPresence?.IsUnknown != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.WorkerPresence), "Worker Presence");
                 }
 
-                if (!target.LawEnforcementPresence.IsUnknown)
+                if (target.LawEnforcementPresence?.IsUnknown != true)
                 {
                     AddToReport(target, report, nameof(CrashReport.LawEnforcementPresence), "Law Enforcement Presence");
                 }
