@@ -29,7 +29,7 @@ public class VendorDownloadCrashReportPdfSettings: AuthenticationSettings
      CommandOption("--timestamp <timestamp>")]
     public long ReportTimestamp { get; set; }
 
-    [Description("A JSON output path: when given, the PDF is not opened, and is written only where [outputFolder] is given."),
+    [Description("A JSON output path: when given, the PDF is not opened, and is written only where [[outputFolder]] is given."),
      CommandOption("--json-output <path>")]
     public string? JsonOutputPath { get; set; }
 
