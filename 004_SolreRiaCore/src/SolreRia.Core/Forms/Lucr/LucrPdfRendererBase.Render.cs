@@ -176,7 +176,7 @@ public abstract partial class LucrPdfRendererBase :
 			crashReport.NonMotorists.Count + // pedestrian and bicyclist pages
 			ComputePageRepetitionCount(crashReport.DamagedNonVehicularProperty.Count - SummaryBackPageNonVehicularPropertyDamageCount, NonVehicularPropertyDamagePageItemCount) + // nonvehicular property damage pages
 			2 * crashReport.Trains.Count + // train, train2 page for each train
-			ComputePageRepetitionCount(crashReport.Trains.Sum(x => Math.Max(0, x.Passengers.Count - 2)), TrainPassengerPageItemCount) + // train passenger pages
+			ComputePageRepetitionCount(crashReport.Trains.Sum(x => Math.Max(0, x.Passengers.Count - Train2PagePassengerCount)), TrainPassengerPageItemCount) + // train passenger pages
 			(!options.Redact ? ComputePageRepetitionCount(crashReport.Witnesses.Count - SummaryBackPageWitnessCount, WitnessPageItemCount) : 0) + // witness pages (redacted versions exclude this section)
 			crashReport.Diagrams.Count + // diagram pages
 			narrativeRenderer.FormattedDocument.PageCount + // narrative pages

@@ -22,7 +22,7 @@ public abstract partial class LucrPdfRendererBase
             var witnessX = XUnit.FromInch(witnessColumn * 4);
             var witnessY = XUnit.FromInch(witnessRow * 1.6);
 
-            gfx.DrawText(formInfo, "14_Witness", "WitnessNumber", witness.Number, XUnit.FromInch(witnessColumn * 4), XUnit.FromInch(witnessRow * 1.6), redact: options.Redact);
+            gfx.DrawText(formInfo, "14_Witness", "WitnessNumber", witness.Number, witnessX, witnessY, redact: options.Redact);
 
             gfx.DrawText(formInfo, "14_Witness", "FirstName", witness.FirstName, witnessX, witnessY, XStringFormats.CenterLeft, redact: options.Redact);
 

@@ -21,7 +21,7 @@ namespace SolreRia.Core.Models.CrashReports.BusinessRules
                 return;
             }
 
-            if (value < 5m || (value.Value - Math.Truncate(value.Value)) != 0m)
+            if (value < AutoUnitThreshold || (value.Value - Math.Truncate(value.Value)) != 0m)
             {
                 document.DistanceFromIntersectionUnit = DistanceUnit.Miles;
             }
