@@ -59,11 +59,9 @@ public abstract class VendorCommandBase<T> : AsyncCommand<T> where T : Authentic
             Logger.Debug("Acquiring token...");
         }
 
-        token = await settings.Url
+        return await settings.Url
             .AppendPathSegment("vendor/token/v1", false)
             .PostJsonAsync(new { settings.Username, settings.Password })
             .ReceiveString();
-
-        return token;
     }
 }

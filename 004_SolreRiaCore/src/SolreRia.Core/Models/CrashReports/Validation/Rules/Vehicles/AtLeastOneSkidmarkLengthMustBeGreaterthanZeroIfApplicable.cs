@@ -27,11 +27,7 @@ public class AtLeastOneSkidmarkLengthMustBeGreaterThanZeroIfApplicable : Validat
             return;
         }
 
-        if (!Fields.Any(x =>
-        {
-            var value = x.GetField(target);
-            return value is not null and > 0;
-        }))
+        if (!Fields.Any(x => x.GetField(target) is not null and > 0))
         {
             var record = report.AddRecord(ValidationStatus.Error)
                   .ForRule(this)
@@ -40,9 +36,8 @@ public class AtLeastOneSkidmarkLengthMustBeGreaterThanZeroIfApplicable : Validat
 
             foreach (var field in Fields)
             {
-                var fieldName = field.FieldName;
                 record.AddTarget(target,
-                                 fieldName);
+                                 field.FieldName);
             }
         }
     }

@@ -24,7 +24,7 @@ public class AutomationSystemLevelEngagedMustMatchAutomationSystemLevelPresent :
             report.AddRecord(ValidationStatus.Advisory)
                   .ForRule(this)
                   .AddTarget(target,
-                             $"{nameof(Vehicle.AutomationSystemLevelEngaged)}")
+                             nameof(Vehicle.AutomationSystemLevelEngaged))
                   .Append($"{this.MetadataProvider.GetCodeDescription(target)}.{nameof(Vehicle.AutomationSystemLevelEngaged)} cannot be " +
                           $"{target.AutomationSystemLevelEngaged.Code} ({target.AutomationSystemLevelEngaged.Name}) " +
                           $"when {nameof(Vehicle.AutomationSystemLevelPresent)} is {target.AutomationSystemLevelPresent.Code} " +

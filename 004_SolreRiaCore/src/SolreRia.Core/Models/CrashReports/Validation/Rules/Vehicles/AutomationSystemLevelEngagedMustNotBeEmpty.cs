@@ -19,7 +19,7 @@ public class AutomationSystemLevelEngagedMustNotBeEmpty : ValidationRuleBase<Veh
             report.AddRecord(ValidationStatus.Error)
                   .ForRule(this)
                   .AddTarget(target,
-                             $"{nameof(Vehicle.AutomationSystemLevelEngaged)}")
+                             nameof(Vehicle.AutomationSystemLevelEngaged))
                   .Append($"You must select the level of automation system engaged at the time of the crash for {this.MetadataProvider.GetHumanReadableDescription(target)}.");
         }
     }

@@ -19,7 +19,7 @@ public class AutomationSystemLevelPresentMustNotBeEmpty : ValidationRuleBase<Veh
             report.AddRecord(ValidationStatus.Error)
                   .ForRule(this)
                   .AddTarget(target,
-                             $"{nameof(Vehicle.AutomationSystemLevelPresent)}")
+                             nameof(Vehicle.AutomationSystemLevelPresent))
                   .Append($"You must select the level of automation system present for {this.MetadataProvider.GetHumanReadableDescription(target)}.");
         }
     }

@@ -19,7 +19,7 @@ public class SexMustNotBeEmpty : ValidationRuleBase<Witness>
             report.AddRecord(ValidationStatus.Error)
                   .ForRule(this)
                   .AddTarget(target,
-                             $"{nameof(Witness.Sex)}")
+                             nameof(Witness.Sex))
                   .Append($"You must select the sex of {this.MetadataProvider.GetHumanReadableDescription(target)}.");
         }
     }
