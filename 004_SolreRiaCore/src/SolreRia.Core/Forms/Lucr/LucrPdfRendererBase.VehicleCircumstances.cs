@@ -54,12 +54,12 @@ namespace SolreRia.Core.Forms.Lucr
             graphics.DrawText(formInfo, "04_Vehicle_Circumstances", "TrafficwayHovLanePresence", vehicle.TrafficwayHovLanePresence?.Code);
             graphics.DrawText(formInfo, "04_Vehicle_Circumstances", "TrafficwayHovLaneRelation", vehicle.TrafficwayHovLaneRelation?.Code);
 
-            foreach (var sequenceOfEvents in vehicle.SequenceOfEvents)
+            foreach (var incidentEvent in vehicle.SequenceOfEvents)
             {
-                graphics.TryDrawText(formInfo, "04_Vehicle_Circumstances", $"SequenceOfEvents{sequenceOfEvents.Number}", sequenceOfEvents.Event?.Code);
+                graphics.TryDrawText(formInfo, "04_Vehicle_Circumstances", $"SequenceOfEvents{incidentEvent.Number}", incidentEvent.Event?.Code);
 
-                if (sequenceOfEvents.IsMostHarmfulEvent)
-                    graphics.DrawText(formInfo, "04_Vehicle_Circumstances", "MostHarmfulEvent", sequenceOfEvents.Event?.Code);
+                if (incidentEvent.IsMostHarmfulEvent)
+                    graphics.DrawText(formInfo, "04_Vehicle_Circumstances", "MostHarmfulEvent", incidentEvent.Event?.Code);
             }
 
             return Task.CompletedTask;

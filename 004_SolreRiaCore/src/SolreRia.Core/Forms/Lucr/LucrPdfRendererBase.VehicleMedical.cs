@@ -86,11 +86,11 @@ public abstract partial class LucrPdfRendererBase
 
         gfx.DrawText(formInfo, "07_Vehicle_Medical", "PreCollisionStability", driver.PreCollisionStability?.Code);
 
-        var audacity = new StringBuilder();
+        var citationsText = new StringBuilder();
         var delimeter = string.Empty;
         foreach (var citation in driver.Citations)
         {
-            audacity.Append(delimeter)
+            citationsText.Append(delimeter)
                .Append(citation.TicketNumber)
                .Append(": ")
                .Append(citation.ViolationCode?.CodeNumber)
@@ -99,7 +99,7 @@ public abstract partial class LucrPdfRendererBase
             delimeter = Environment.NewLine;
         }
 
-        gfx.DrawWrappedText(formInfo, "07_Vehicle_Medical", "Citations", audacity.ToString());
+        gfx.DrawWrappedText(formInfo, "07_Vehicle_Medical", "Citations", citationsText.ToString());
 
         return Task.CompletedTask;
     }

@@ -126,9 +126,9 @@ namespace SolreRia.Core.Forms.Lucr
             //       generated directly from Word.
             bounds.Inflate(XUnit.FromInch(-0.05), XUnit.FromInch(-0.05));
 
-            var pdf = new Document();
+            var document = new Document();
 
-            var section = pdf.AddSection();
+            var section = document.AddSection();
             section.PageSetup.PageWidth = Unit.FromInch(8.5);
             section.PageSetup.PageHeight = Unit.FromInch(11);
             section.PageSetup.TopMargin = Unit.FromPoint(bounds.Top);
@@ -149,7 +149,7 @@ namespace SolreRia.Core.Forms.Lucr
                 narrativeParagraph.AddText(narrativeParagraphLine);
             }
 
-            var renderer = new DocumentRenderer(pdf);
+            var renderer = new DocumentRenderer(document);
             renderer.PrepareDocument();
             return renderer;
         }

@@ -111,10 +111,10 @@ namespace SolreRia.Core.Models.CrashReports.ReferenceData
             set { Fields[RegexKey] = value; }
         }
 
-        public bool IsMatchFor(string status)
+        public bool IsMatchFor(string licenseClass)
         {
             var regex = Regex;
-            return regex != null && System.Text.RegularExpressions.Regex.IsMatch(status, regex);
+            return regex != null && System.Text.RegularExpressions.Regex.IsMatch(licenseClass, regex);
         }
 
         #endregion Fields

@@ -21,10 +21,10 @@ namespace SolreRia.Core.Models.CrashReports.ReferenceData
             set { Fields[RegexKey] = value; }
         }
 
-        public bool IsMatchFor(string status)
+        public bool IsMatchFor(string race)
         {
             var regex = Regex;
-            return regex != null && System.Text.RegularExpressions.Regex.IsMatch(status, regex);
+            return regex != null && System.Text.RegularExpressions.Regex.IsMatch(race, regex);
         }
 
         public Race(int id, RowVersion version) : base(id, version) { }

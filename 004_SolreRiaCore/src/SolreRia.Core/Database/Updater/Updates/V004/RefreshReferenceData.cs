@@ -20,17 +20,17 @@ namespace SolreRia.Core.Database.Updater.Updates.V004
         {
             //clear our existing data
             var refreshed = LoadUpdatedReferenceData().ToList();
-            foreach (var type in refreshed.Select(x => x.GetType().Name).ToHashSet())
+            foreach (var typeName in refreshed.Select(x => x.GetType().Name).ToHashSet())
             {
-                if (referenceData.ReferenceData.TryGetValue(type, out var data))
+                if (referenceData.ReferenceData.TryGetValue(typeName, out var data))
                 {
                     data.Clear();
                 }
             }
 
-            foreach (var customList in refreshed)
+            foreach (var value in refreshed)
             {
-                referenceData.AddOrReplace(customList);
+                referenceData.AddOrReplace(value);
             }
         }
 

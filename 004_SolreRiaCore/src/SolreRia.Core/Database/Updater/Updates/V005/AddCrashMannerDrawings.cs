@@ -11,7 +11,7 @@ namespace SolreRia.Core.Database.Updater.Updates.V005
 
 		protected override void ApplyUpdate(ReferenceDataList referenceData)
 		{
-			var execAssembly = this.GetType();
+			var updateType = this.GetType();
 			foreach (var origItem in referenceData.GetAllDataOfType<CrashManner>())
 			{
 				var newItem = new CrashMannerDrawing(origItem.Id, RowVersion.Empty)
@@ -24,8 +24,8 @@ namespace SolreRia.Core.Database.Updater.Updates.V005
 					ExpirationDate = origItem.ExpirationDate,
 					EffectiveVersion = origItem.EffectiveVersion,
 					ExpirationVersion = origItem.ExpirationVersion,
-					Xaml = execAssembly.GetEmbeddedResourceString($"CrashMannerDrawings.{origItem.Code}.xaml"),
-					Svg = execAssembly.GetEmbeddedResourceString($"CrashMannerDrawings.{origItem.Code}.svg")
+					Xaml = updateType.GetEmbeddedResourceString($"CrashMannerDrawings.{origItem.Code}.xaml"),
+					Svg = updateType.GetEmbeddedResourceString($"CrashMannerDrawings.{origItem.Code}.svg")
 				};
 				referenceData.AddOrReplace(newItem);
 			}

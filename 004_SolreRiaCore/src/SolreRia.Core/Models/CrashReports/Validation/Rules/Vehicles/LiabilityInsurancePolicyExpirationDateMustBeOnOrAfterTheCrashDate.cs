@@ -18,9 +18,9 @@ namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
             if (crashReport.CrashDate == null || target.LiabilityInsurancePolicyExpirationDate == null)
                 return;
             else {
-                var dp = crashReport.CrashDate.Value;
+                var crashDate = crashReport.CrashDate.Value;
 
-                if (dp.CompareTo(target.LiabilityInsurancePolicyExpirationDate.Value) > 0)
+                if (crashDate.CompareTo(target.LiabilityInsurancePolicyExpirationDate.Value) > 0)
                     report
                         .AddRecord(ValidationStatus.Warning)
                         .ForRule(this)

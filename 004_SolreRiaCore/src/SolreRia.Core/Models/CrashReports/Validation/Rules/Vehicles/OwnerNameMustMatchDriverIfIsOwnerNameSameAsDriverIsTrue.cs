@@ -32,8 +32,8 @@ namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles
                 return;
             }
 
-            var driverOutput = target.Driver?.FullName;
-            if (string.Equals(target.OwnerName, driverOutput, StringComparison.Ordinal) == false)
+            var driverFullName = target.Driver?.FullName;
+            if (string.Equals(target.OwnerName, driverFullName, StringComparison.Ordinal) == false)
             {
                 report.AddRecord(ValidationStatus.Error)
                     .ForRule(this)
