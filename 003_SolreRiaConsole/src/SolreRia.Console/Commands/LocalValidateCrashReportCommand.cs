@@ -35,7 +35,7 @@ public class LocalValidateCrashReportCommand : AsyncCommand<ValidateLocalCrashRe
     public override async Task<int> ExecuteAsync(CommandContext context, ValidateLocalCrashReportSettings settings)
     {
         var crashReport = await _serializer.LoadAsync(settings.CrashReportPath);
-        if (JToken.Parse(await File.ReadAllTextAsync(settings.RefereneDataPath)) is not JObject referenceDataJObject)
+        if (JToken.Parse(await File.ReadAllTextAsync(settings.ReferenceDataPath)) is not JObject referenceDataJObject)
         {
             throw new Exception("No valid reference data JSON data found");
         }

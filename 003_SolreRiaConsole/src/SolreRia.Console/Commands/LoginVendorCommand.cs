@@ -14,12 +14,12 @@ public class LoginVendorCommand : AsyncCommand<GetTokenSettings>
         {
             var body = new { settings.Username, settings.Password };
 
-            var responseStream = await settings.Url
+            var token = await settings.Url
                 .AppendPathSegment("vendor/token/v1", false)
                 .PostJsonAsync(body)
                 .ReceiveString();
 
-            await System.Console.Out.WriteLineAsync(responseStream);
+            await System.Console.Out.WriteLineAsync(token);
 
             return 0;
         }

@@ -20,13 +20,13 @@ public class VendorDownloadCrashReportCommand : VendorCommandBase<VendorDownload
         var serializer = JsonSerializer.CreateDefault();
         DownloadCrashReportResult? result;
 
-        var driveUrl = settings.Url.AppendPathSegment($"vendor/download/v1/report/{settings.Id}", false);
+        var reportUrl = settings.Url.AppendPathSegment($"vendor/download/v1/report/{settings.Id}", false);
 
         while (true)
         {
             Logger.Debug($"Downloading status of crash report {settings.Id}...");
             
-            result = await driveUrl
+            result = await reportUrl
                 .WithOAuthBearerToken(token)
                 .GetJsonAsync<DownloadCrashReportResult>();
 
@@ -52,7 +52,7 @@ public class VendorDownloadCrashReportCommand : VendorCommandBase<VendorDownload
         if (result.Diagram is not null && !string.IsNullOrEmpty(settings.DiagramOutputPath))
         {
             Logger.Debug($"Downloading diagram {result.Diagram.Filename}...");
-            using var inputStream = await driveUrl.Clone().AppendPathSegment(result.Diagram.Tag, false)
+            using var inputStream = await reportUrl.Clone().AppendPathSegment(result.Diagram.Tag, false)
                 .WithOAuthBearerToken(token)
                 .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 
@@ -65,7 +65,7 @@ public class VendorDownloadCrashReportCommand : VendorCommandBase<VendorDownload
             foreach (var attachment in result.Attachments)
             {
                 Logger.Debug($"Downloading attachment {attachment.Filename}...");
-                using var inputStream = await driveUrl.Clone().AppendPathSegment(attachment.Tag, false)
+                using var inputStream = await reportUrl.Clone().AppendPathSegment(attachment.Tag, false)
                     .WithOAuthBearerToken(token)
                     .GetStreamAsync(completionOption: HttpCompletionOption.ResponseHeadersRead);
 

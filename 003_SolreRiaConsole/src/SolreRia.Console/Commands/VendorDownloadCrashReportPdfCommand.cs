@@ -32,39 +32,39 @@ public class VendorDownloadCrashReportPdfCommand : VendorCommandBase<VendorDownl
         {
             if (string.IsNullOrWhiteSpace(settings.PdfOutputPath))
             {
-                var to = PdfUtilities.GetTempPdfFilePath();
-                AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{to}[/]");
-                await using var fileStreamTemp = File.Create(to);
+                var tempPath = PdfUtilities.GetTempPdfFilePath();
+                AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{tempPath}[/]");
+                await using var fileStreamTemp = File.Create(tempPath);
                 await reportPdfStream.CopyToAsync(fileStreamTemp);
                 fileStreamTemp.Close();
-                PdfUtilities.OpenPdf(to);
+                PdfUtilities.OpenPdf(tempPath);
             }
             else
             {
-                var drivePath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath);
-                if (Directory.Exists(drivePath))
+                var pdfPath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath);
+                if (Directory.Exists(pdfPath))
                 {
-                    drivePath = Path.Combine(drivePath, $"{settings.Id}_{settings.FormType}.pdf");
+                    pdfPath = Path.Combine(pdfPath, $"{settings.Id}_{settings.FormType}.pdf");
                 }
-                await using var fileStream = File.Create(drivePath);
-                AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{drivePath}[/]");
+                await using var fileStream = File.Create(pdfPath);
+                AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{pdfPath}[/]");
                 await reportPdfStream.CopyToAsync(fileStream);
                 fileStream.Close();
-                PdfUtilities.OpenPdf(drivePath);
+                PdfUtilities.OpenPdf(pdfPath);
             }
         }
         else
         {
             if (!string.IsNullOrWhiteSpace(settings.PdfOutputPath))
             {
-                var drivePath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath);
-                if (Directory.Exists(drivePath))
+                var pdfPath = Path.Combine(Directory.GetCurrentDirectory(), settings.PdfOutputPath);
+                if (Directory.Exists(pdfPath))
                 {
-                    drivePath = Path.Combine(drivePath, $"{settings.Id}_{settings.FormType}.pdf");
+                    pdfPath = Path.Combine(pdfPath, $"{settings.Id}_{settings.FormType}.pdf");
                 }
-                await using var fileStream2 = File.Create(drivePath);
-                AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{drivePath}[/]");
-                await reportPdfStream.CopyToAsync(fileStream2);
+                await using var fileStream = File.Create(pdfPath);
+                AnsiConsole.MarkupLine($"[green]Downloading to [/][blue]{pdfPath}[/]");
+                await reportPdfStream.CopyToAsync(fileStream);
             }
         }
 

@@ -19,7 +19,7 @@ public class VendorDownloadFilteredCrashReportDataCommand : VendorCommandBase<Ve
     protected override async Task<int> ExecuteAsyncCore(CommandContext context, VendorDownloadFilteredCrashReportDataSettings settings, string token)
     {
         var etag = settings.RowVersion ?? "0000000000000000";
-        var allStatuses = new List<JToken>();
+        var allCrashReports = new List<JToken>();
 
         while (true)
         {
@@ -39,14 +39,14 @@ public class VendorDownloadFilteredCrashReportDataCommand : VendorCommandBase<Ve
                 }
             }
 
-            var statuses = await response.GetJsonAsync<JArray>();
-            if (statuses is null || statuses.Count == 0)
+            var crashReports = await response.GetJsonAsync<JArray>();
+            if (crashReports is null || crashReports.Count == 0)
             {
                 break;
             }
 
-            Logger.Debug($"Received {"filtered crash reports".ToQuantity(statuses.Count)}; new RowVersion is {etag}.");
-            allStatuses.AddRange(statuses);
+            Logger.Debug($"Received {"filtered crash reports".ToQuantity(crashReports.Count)}; new RowVersion is {etag}.");
+            allCrashReports.AddRange(crashReports);
         }
 
         using var jsonWriter = new JsonTextWriter(System.Console.Out) { CloseOutput = false };
@@ -55,7 +55,7 @@ public class VendorDownloadFilteredCrashReportDataCommand : VendorCommandBase<Ve
         await jsonWriter.WriteValueAsync(etag);
         await jsonWriter.WritePropertyNameAsync("CrashReports"); // "CrashReports" :
         var serializer = JsonSerializer.CreateDefault();
-        serializer.Serialize(jsonWriter, allStatuses);
+        serializer.Serialize(jsonWriter, allCrashReports);
         await jsonWriter.WriteEndObjectAsync(); // }
 
         return 0;

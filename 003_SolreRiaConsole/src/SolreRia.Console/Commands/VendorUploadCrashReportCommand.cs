@@ -31,7 +31,7 @@ public class VendorUploadCrashReportCommand : VendorCommandBase<VendorCrashRepor
         var crashReport = await _serializer.LoadAsync(settings.CrashReportPath);
 
         Logger.Info("Uploading crash report data...");
-        var context2 = new ContextDictionary
+        var uploadContext = new ContextDictionary
         {
             ["token"] = token,
             ["url"] = settings.Url,
@@ -45,7 +45,7 @@ public class VendorUploadCrashReportCommand : VendorCommandBase<VendorCrashRepor
                 settings.ReviewingOfficerId)
         };
 
-        var result = await _uploader.UploadDocumentAsync(crashReport, DocumentUploadMode.Create, context2);
+        var result = await _uploader.UploadDocumentAsync(crashReport, DocumentUploadMode.Create, uploadContext);
 
         await System.Console.Out.WriteLineAsync(JsonConvert.SerializeObject(result));
 

@@ -7,7 +7,7 @@ public class ValidateLocalCrashReportSettings: LocalCrashReportSettings
 {
     [Description("The path to a JSON file containing the eCrash reference data."),
     CommandArgument(1, "<referenceDataPath>")]
-    public string? RefereneDataPath { get; set; }
+    public string? ReferenceDataPath { get; set; }
     
     [Description("Specifies formatting to apply to the validation report output (Json, Table, or Report)."),
      CommandOption("-f|--format <format>"), DefaultValue(ValidationReportFormat.Report)]
