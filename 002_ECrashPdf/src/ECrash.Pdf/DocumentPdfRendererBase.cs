@@ -47,14 +47,14 @@ namespace ECrash.Pdf
 
         protected int ComputePageRepetitionCount(int totalItems, int itemsPerPage)
         {
-            var res = Math.DivRem(totalItems, itemsPerPage, out var rem);
+            var pageCount = Math.DivRem(totalItems, itemsPerPage, out var remainder);
 
-            if (rem > 0)
+            if (remainder > 0)
             {
-                res += 1;
+                pageCount += 1;
             }
 
-            return res;
+            return pageCount;
         }
 
         protected int PointsToPixels(double points, int dpi = 300)

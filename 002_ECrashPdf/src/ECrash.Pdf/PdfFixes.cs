@@ -47,28 +47,28 @@ namespace ECrash.Pdf
 
             var zeroCount = 0;
 
-            var i2 = prefixIndex;
+            var index = prefixIndex;
 
-            for (; i2 < data.Length && data[i2] != HPScanErrorSuffix[0]; i2++)
+            for (; index < data.Length && data[index] != HPScanErrorSuffix[0]; index++)
             {
                 zeroCount += 1;
             }
 
             var suffixIndex = 0;
 
-            for (; i2 < data.Length && suffixIndex < HPScanErrorSuffix.Length; i2++, suffixIndex++)
+            for (; index < data.Length && suffixIndex < HPScanErrorSuffix.Length; index++, suffixIndex++)
             {
-                if (HPScanErrorSuffix[suffixIndex] != data[i2])
+                if (HPScanErrorSuffix[suffixIndex] != data[index])
                 {
                     return false;
                 }
             }
 
-            i2 = 0;
+            index = 0;
 
-            for (; i2 < zeroCount; i2++)
+            for (; index < zeroCount; index++)
             {
-                data[prefixIndex + i2] = (byte)'0';
+                data[prefixIndex + index] = (byte)'0';
             }
 
             return true;

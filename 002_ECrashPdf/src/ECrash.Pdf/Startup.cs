@@ -29,13 +29,13 @@ namespace ECrash.Pdf
 
             public FontResolverInfo? ResolveTypeface(string familyName, bool isBold, bool isItalic)
             {
-                foreach (var fr in _fontResolvers)
+                foreach (var fontResolver in _fontResolvers)
                 {
-                    var res = fr.ResolveTypeface(familyName, isBold, isItalic);
+                    var resolverInfo = fontResolver.ResolveTypeface(familyName, isBold, isItalic);
 
-                    if (res != null)
+                    if (resolverInfo != null)
                     {
-                        return res;
+                        return resolverInfo;
                     }
                 }
 
@@ -44,9 +44,9 @@ namespace ECrash.Pdf
 
             public byte[] GetFont(string faceName)
             {
-                foreach (var fr in _fontResolvers)
+                foreach (var fontResolver in _fontResolvers)
                 {
-                    var data = fr.GetFont(faceName);
+                    var data = fontResolver.GetFont(faceName);
 
                     if (data != null)
                     {

@@ -43,22 +43,22 @@ public abstract class CoreInstaller : InstallerBase
         converter.Add(new ConnectionStringTypeConverter());
     }
 
-    protected virtual void ConfigureAutoEventWiringFacility(AutoEventWiringFacility obj)
+    protected virtual void ConfigureAutoEventWiringFacility(AutoEventWiringFacility facility)
     {
     }
 
-    protected virtual void ConfigureTypedFactoryFacility(TypedFactoryFacility obj)
+    protected virtual void ConfigureTypedFactoryFacility(TypedFactoryFacility facility)
     {
     }
 
-    protected virtual void ConfigureStartableFacility(StartableFacility sf)
+    protected virtual void ConfigureStartableFacility(StartableFacility facility)
     {
-        sf.DeferredStart();
+        facility.DeferredStart();
     }
 
-    protected virtual void ConfigureLoggingFacility(LoggingFacility lf)
+    protected virtual void ConfigureLoggingFacility(LoggingFacility facility)
     {
-        lf.LogUsing<Castle.Services.Logging.NLogIntegration.ExtendedNLogFactory>()
+        facility.LogUsing<Castle.Services.Logging.NLogIntegration.ExtendedNLogFactory>()
             .WithConfig("NLog.config");
     }
 

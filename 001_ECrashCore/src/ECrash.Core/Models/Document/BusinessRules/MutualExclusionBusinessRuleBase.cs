@@ -91,16 +91,16 @@ public abstract class MutualExclusionBusinessRuleBase<TDocument> : DocumentBusin
     {
         // unconditionally remove all other items in cases where
         // a list item in the source collection is mutually exclusive
-        ReferenceDataBase sourceItem = source.OfType<ReferenceDataBase>().FirstOrDefault(referenceData => referenceData.IsMutuallyExclusive);
+        ReferenceDataBase exclusiveItem = source.OfType<ReferenceDataBase>().FirstOrDefault(referenceData => referenceData.IsMutuallyExclusive);
 
-        if (sourceItem == null)
+        if (exclusiveItem == null)
         {
             return;
         }
 
         for (int i = source.Count - 1; i >= 0; i--)
         {
-            if (source[i] != sourceItem)
+            if (source[i] != exclusiveItem)
             {
                 source.RemoveAt(i);
             }
