@@ -76,12 +76,12 @@ public class TokenService
 
         if (!result.IsValid
             || !result.Claims.TryGetValue(JwtRegisteredClaimNames.Sub, out var subject)
-            || !result.Claims.TryGetValue(AgencyIdClaim, out var agencyId)
-            || !Guid.TryParse(agencyId as string, out var agency))
+            || !result.Claims.TryGetValue(AgencyIdClaim, out var agencyClaim)
+            || !Guid.TryParse(agencyClaim as string, out var agencyId))
         {
             return null;
         }
 
-        return new SignedInUser((string)subject, agency);
+        return new SignedInUser((string)subject, agencyId);
     }
 }

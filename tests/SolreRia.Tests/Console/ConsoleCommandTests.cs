@@ -101,50 +101,50 @@ public sealed class ConsoleFixture : IDisposable
 
 public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
 {
-    private readonly ConsoleFixture _f;
+    private readonly ConsoleFixture _fixture;
 
     public ConsoleCommandTests(ConsoleFixture fixture)
     {
-        _f = fixture;
+        _fixture = fixture;
     }
 
-    private string InWork(string name) => Path.Combine(_f.WorkFolder, name);
+    private string InWork(string name) => Path.Combine(_fixture.WorkFolder, name);
 
     [Fact]
     public void RefdataGetPrintsTheDataAndNothingWhenTheETagMatches()
     {
-        var (exitCode, output, error) = _f.Run("refdata", "get", "-a", _f.Api);
+        var (exitCode, output, error) = _fixture.Run("refdata", "get", "-a", _fixture.Api);
         var etag = error.Split("ETag: ")[1].Trim();
 
         Assert.Equal(0, exitCode);
         Assert.Contains("\"VehicleManeuver\"", output);
-        var unchanged = _f.Run("refdata", "get", "-a", _f.Api, "--etag", etag);
+        var unchanged = _fixture.Run("refdata", "get", "-a", _fixture.Api, "--etag", etag);
         Assert.Equal((0, ""), (unchanged.ExitCode, unchanged.Output));
-        Assert.NotEqual(0, _f.Run("refdata", "get", "-a", _f.Api, "--etag", "xyz").ExitCode);
+        Assert.NotEqual(0, _fixture.Run("refdata", "get", "-a", _fixture.Api, "--etag", "xyz").ExitCode);
     }
 
     [Fact]
     public void LoginPrintsAToken()
     {
-        Assert.StartsWith("eyJ", _f.Token);
+        Assert.StartsWith("eyJ", _fixture.Token);
     }
 
     [Fact]
     public void UploadOfAStoredReportCompletesItsNextRevision()
     {
-        var (exitCode, output, _) = _f.RunVendor("vendor", "upload", ConsoleFixture.Sample, "--last-name", "Doe");
+        var (exitCode, output, _) = _fixture.RunVendor("vendor", "upload", ConsoleFixture.Sample, "--last-name", "Doe");
 
         var result = JObject.Parse(output);
         Assert.Equal(0, exitCode);
         Assert.True((bool)result["Succeeded"]!);
-        Assert.Equal(_f.ReportId, (string)result["Result"]!["Id"]!);
+        Assert.Equal(_fixture.ReportId, (string)result["Result"]!["Id"]!);
         Assert.True((int)result["Result"]!["Revision"]! >= 2);
     }
 
     [Fact]
     public void VendorValidateRendersTheApisReport()
     {
-        var (exitCode, output, _) = _f.RunVendor("vendor", "validate", ConsoleFixture.Sample, "-f", "Json");
+        var (exitCode, output, _) = _fixture.RunVendor("vendor", "validate", ConsoleFixture.Sample, "-f", "Json");
 
         Assert.Equal(0, exitCode);
         Assert.True((bool)JObject.Parse(output[output.IndexOf('{')..])["IsValid"]!);
@@ -154,10 +154,10 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
     public void DownloadStatusesLoopsOverThePagesUntilAnEmptyOne()
     {
         // the API answers one status a page: the loop goes on until a page is empty, and prints the last RowVersion
-        var first = JObject.Parse(_f.RunVendor("vendor", "download", "statuses", ConsoleFixture.AgencyId).Output);
-        _f.RunVendor("vendor", "upload", ConsoleFixture.Sample, "--last-name", "Doe");
+        var first = JObject.Parse(_fixture.RunVendor("vendor", "download", "statuses", ConsoleFixture.AgencyId).Output);
+        _fixture.RunVendor("vendor", "upload", ConsoleFixture.Sample, "--last-name", "Doe");
 
-        var (exitCode, output, _) = _f.RunVendor("vendor", "download", "statuses", ConsoleFixture.AgencyId, "-v", (string)first["RowVersion"]!);
+        var (exitCode, output, _) = _fixture.RunVendor("vendor", "download", "statuses", ConsoleFixture.AgencyId, "-v", (string)first["RowVersion"]!);
 
         Assert.Equal(0, exitCode);
         Assert.NotEmpty((JArray)first["Statuses"]!);
@@ -172,7 +172,7 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
         var folder = InWork("reports");
         Directory.CreateDirectory(folder);
 
-        Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, folder).ExitCode);
+        Assert.Equal(0, _fixture.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, folder).ExitCode);
         Assert.True(File.Exists(Path.Combine(folder, "diagram1.svg")));
         Assert.True(File.Exists(Path.Combine(folder, "attachments", "statement.txt")));
 
@@ -190,30 +190,30 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
             using var writer = new StreamWriter(zip.CreateEntry("CrashReport.json").Open());
             writer.Write(report.ToString());
         }
-        var secondId = (string)JObject.Parse(_f.RunVendor("vendor", "upload", second, "--last-name", "Doe").Output)["Result"]!["Id"]!;
+        var secondId = (string)JObject.Parse(_fixture.RunVendor("vendor", "upload", second, "--last-name", "Doe").Output)["Result"]!["Id"]!;
 
         // year (from the state case ID) / month / day folders
         var dated = Directory.CreateDirectory(InWork("dated")).FullName;
-        Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, dated, "--keep-dir-structure").ExitCode);
+        Assert.Equal(0, _fixture.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, dated, "--keep-dir-structure").ExitCode);
         Assert.Equal(new[] { "2025", "2026" }, Directory.GetDirectories(dated).Select(Path.GetFileName).Order());
         Assert.Matches(@"^2026/\d\d/\d\d/diagram1\.svg$", Path.GetRelativePath(dated, Directory.GetFiles(Path.Combine(dated, "2026"), "*.svg", SearchOption.AllDirectories).Single()));
 
         // the reports whose state case ID begins with 00125 (the filter's trailing zeros ignored), each in a folder named by its id
-        Assert.Equal(0, _f.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, "--filter", "001250000").ExitCode);
+        Assert.Equal(0, _fixture.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, "--filter", "001250000").ExitCode);
         Assert.True(File.Exists(InWork(Path.Combine(secondId, "diagram1.svg"))));
-        Assert.False(Directory.Exists(InWork(_f.ReportId)));
+        Assert.False(Directory.Exists(InWork(_fixture.ReportId)));
     }
 
     [Fact]
     public void DownloadReportPrintsWhatCrashReportValidateTakes()
     {
-        var (exitCode, output, _) = _f.RunVendor("vendor", "download", "report", _f.ReportId);
+        var (exitCode, output, _) = _fixture.RunVendor("vendor", "download", "report", _fixture.ReportId);
         var path = InWork("report.json");
         File.WriteAllText(path, output);
 
         Assert.Equal(0, exitCode);
         Assert.Equal("CASE-001", (string)JObject.Parse(output)["CrashReport"]!["LocalCaseNumber"]!);
-        Assert.Equal(0, _f.Run("crashReport", "validate", path, path, "-f", "Table").ExitCode);
+        Assert.Equal(0, _fixture.Run("crashReport", "validate", path, path, "-f", "Table").ExitCode);
     }
 
     [Fact]
@@ -221,7 +221,7 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
     {
         var hash = "29e945b82f159bfbc37bddda7f3e74f1e7eb0538";
 
-        Assert.Equal(0, _f.RunVendor("vendor", "download", "attachment", _f.ReportId, hash, "statement.txt", InWork("statement.txt")).ExitCode);
+        Assert.Equal(0, _fixture.RunVendor("vendor", "download", "attachment", _fixture.ReportId, hash, "statement.txt", InWork("statement.txt")).ExitCode);
         Assert.Equal("witness statement\n", File.ReadAllText(InWork("statement.txt")));
     }
 
@@ -230,14 +230,14 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
     {
         var folder = Directory.CreateDirectory(InWork("pdf")).FullName;
 
-        Assert.Equal(0, _f.RunVendor("vendor", "download", "pdf", _f.ReportId, "Lucr", "latest", folder).ExitCode);
-        Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(folder, $"{_f.ReportId}_Lucr.pdf"))[..4]);
+        Assert.Equal(0, _fixture.RunVendor("vendor", "download", "pdf", _fixture.ReportId, "Lucr", "latest", folder).ExitCode);
+        Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(folder, $"{_fixture.ReportId}_Lucr.pdf"))[..4]);
     }
 
     [Fact]
     public void DownloadFilteredReportsPrintsTheFiltersFields()
     {
-        var (exitCode, output, _) = _f.RunVendor("vendor", "download", "filteredReports", ConsoleFixture.AgencyId, "Summary");
+        var (exitCode, output, _) = _fixture.RunVendor("vendor", "download", "filteredReports", ConsoleFixture.AgencyId, "Summary");
 
         Assert.Equal(0, exitCode);
         Assert.Contains("\"Parish.Name\"", output);
@@ -249,7 +249,7 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
         var svg = InWork("diagram.svg");
         File.WriteAllText(svg, "<svg xmlns=\"http://www.w3.org/2000/svg\"><g ttn-agent=\"mapLayer\"><g><rect width=\"9\"/></g></g><g ttn-agent=\"layer\"><circle r=\"5\"/></g></svg>");
 
-        Assert.Equal(0, _f.RunVendor("vendor", "diagram", "modernize", svg, InWork("modernized")).ExitCode);
+        Assert.Equal(0, _fixture.RunVendor("vendor", "diagram", "modernize", svg, InWork("modernized")).ExitCode);
         var written = File.ReadAllText(Directory.GetFiles(InWork("modernized"), "*.svg").Single());
         Assert.DoesNotContain("rect", written);
         Assert.Contains("circle", written);
@@ -259,23 +259,23 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
     public void CrashReportValidateExitsWithTheReportsStatus()
     {
         var referenceData = InWork("referenceData.json");
-        File.WriteAllText(referenceData, _f.Run("refdata", "get", "-a", _f.Api).Output);
+        File.WriteAllText(referenceData, _fixture.Run("refdata", "get", "-a", _fixture.Api).Output);
         var empty = InWork("empty.json");
         File.WriteAllText(empty, "{}");
 
-        var (exitCode, output, _) = _f.Run("crashReport", "validate", empty, referenceData, "-f", "Json");
+        var (exitCode, output, _) = _fixture.Run("crashReport", "validate", empty, referenceData, "-f", "Json");
 
         var status = Enum.Parse<ValidationStatus>((string)JObject.Parse(output[output.IndexOf('{')..])["Status"]!);
         Assert.NotEqual(0, exitCode);
         Assert.Equal((int)status, exitCode);
-        Assert.Equal(0, _f.Run("crashReport", "validate", ConsoleFixture.Sample, referenceData).ExitCode);
+        Assert.Equal(0, _fixture.Run("crashReport", "validate", ConsoleFixture.Sample, referenceData).ExitCode);
     }
 
     [Fact]
     public void AnInvalidTokenExitsWithTheApisStatusAndAUsernameWithATokenIsRefused()
     {
         // the exit code is the API's status (401), as far as an exit code holds it (8 bits)
-        Assert.Equal(401 & 0xFF, _f.Run("vendor", "download", "statuses", ConsoleFixture.AgencyId, "-a", _f.Api, "-t", "not-a-token").ExitCode);
-        Assert.NotEqual(0, _f.RunVendor("vendor", "download", "statuses", ConsoleFixture.AgencyId, "-u", "vendor", "-p", "vendor-password").ExitCode);
+        Assert.Equal(401 & 0xFF, _fixture.Run("vendor", "download", "statuses", ConsoleFixture.AgencyId, "-a", _fixture.Api, "-t", "not-a-token").ExitCode);
+        Assert.NotEqual(0, _fixture.RunVendor("vendor", "download", "statuses", ConsoleFixture.AgencyId, "-u", "vendor", "-p", "vendor-password").ExitCode);
     }
 }
