@@ -6,7 +6,7 @@ using ECrash.Core.Models.Validation;
 namespace SolreRia.Core.Models.CrashReports.Validation.Rules.Vehicles;
 
 /// <summary>
-/// If the sequence of events for a vehicle involves work zone equipment, then the vehicles list should contain at least one other otherVehicles vehicle.
+/// If the sequence of events for a vehicle involves work zone equipment, then the vehicles list should contain at least one other working vehicle.
 /// </summary>
 public class VehiclesShouldIncludeAtLeastOneOtherWorkZoneEquipmentIfSequenceOfEventsInvolvesWorkZoneEquipment : ValidationRuleBase<Vehicle>
 {
@@ -26,7 +26,7 @@ public class VehiclesShouldIncludeAtLeastOneOtherWorkZoneEquipmentIfSequenceOfEv
 
         if (target.SequenceOfEvents.Any(ve => ve.Event != null && ve.Event.IsWorkZoneEquipment))
         {
-            var warning = "Vehicles list should contain another otherVehicles vehicle if " + base.MetadataProvider.GetHumanReadableDescription(target) +
+            var warning = "Vehicles list should contain another working vehicle if " + base.MetadataProvider.GetHumanReadableDescription(target) +
                           "'s sequence of events involves work zone equipment.";
             var otherVehicles = new List<Vehicle>(target.Root.Vehicles.Where(v => target != v).ToList());
             if (otherVehicles.Any(v => v.Type != null && v.Type.IsWorking))
