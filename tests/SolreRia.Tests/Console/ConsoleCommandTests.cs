@@ -173,8 +173,8 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
         Directory.CreateDirectory(folder);
 
         Assert.Equal(0, _fixture.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, folder).ExitCode);
-        Assert.True(File.Exists(Path.Combine(folder, "diagram1.svg")));
-        Assert.True(File.Exists(Path.Combine(folder, "attachments", "statement.txt")));
+        Assert.True(File.Exists(Path.Combine(folder, _fixture.ReportId, "diagram1.svg")));
+        Assert.True(File.Exists(Path.Combine(folder, _fixture.ReportId, "attachments", "statement.txt")));
 
         // a second report, of a crash a year before the sample's: the API gives it the state case ID 001250001 (the sample: 001260001)
         var second = InWork("second.lacr");
@@ -192,11 +192,11 @@ public class ConsoleCommandTests : IClassFixture<ConsoleFixture>
         }
         var secondId = (string)JObject.Parse(_fixture.RunVendor("vendor", "upload", second, "--last-name", "Doe").Output)["Result"]!["Id"]!;
 
-        // year (from the state case ID) / month / day folders
+        // year (from the state case ID) / month / day folders, each report's files in a folder named by its id
         var dated = Directory.CreateDirectory(InWork("dated")).FullName;
         Assert.Equal(0, _fixture.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, dated, "--keep-dir-structure").ExitCode);
         Assert.Equal(new[] { "2025", "2026" }, Directory.GetDirectories(dated).Select(Path.GetFileName).Order());
-        Assert.Matches(@"^2026/\d\d/\d\d/diagram1\.svg$", Path.GetRelativePath(dated, Directory.GetFiles(Path.Combine(dated, "2026"), "*.svg", SearchOption.AllDirectories).Single()));
+        Assert.Matches($@"^2026/\d\d/\d\d/{_fixture.ReportId}/diagram1\.svg$", Path.GetRelativePath(dated, Directory.GetFiles(Path.Combine(dated, "2026"), "*.svg", SearchOption.AllDirectories).Single()));
 
         // the reports whose state case ID begins with 00125 (the filter's trailing zeros ignored), each in a folder named by its id
         Assert.Equal(0, _fixture.RunVendor("vendor", "download", "reports", ConsoleFixture.AgencyId, "--filter", "001250000").ExitCode);

@@ -73,6 +73,11 @@ public class VendorDownloadCrashReportsCommand : VendorCommandBase<VendorDownloa
                     var day = crashReportResult!.LastModifiedDate.Substring (3, 2);
                     outputPath = Path.Combine(outputPath, year, month, day);
                 }
+
+                if (settings.OutputPath is not null)
+                {
+                    outputPath = Path.Combine(outputPath, id);
+                }
                 
                 Directory.CreateDirectory(Path.Combine(outputPath, "attachments"));
 
